@@ -40,7 +40,6 @@ namespace MDIPrj
 				Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
 				// These settings must come before the first window is created.
-				Application.SetHighDpiMode(HighDpiMode.SystemAware);
                 Application.EnableVisualStyles();
 				Application.SetCompatibleTextRenderingDefault(false);
 				MDIForm = new MDI_FORM();

@@ -26,7 +26,6 @@ public static class ANW1MAINCLASS
       // Covers exceptions raised inside UI message handling, which otherwise would show the
       // standard Windows Forms error dialog.
       Application.ThreadException+=Application_ThreadException;
-      Application.SetHighDpiMode(HighDpiMode.SystemAware);
       Application.EnableVisualStyles();
       // Must run before any window exists; Windows Forms throws once a window has been created.
       Application.SetCompatibleTextRenderingDefault(false);

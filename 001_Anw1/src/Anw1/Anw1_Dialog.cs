@@ -1208,7 +1208,7 @@ namespace Anw1
                 if (Anw1DlgSekTimer == null)
                 {
                     Anw1DlgSekTimer
-                        = new Timer();
+                        = new System.Windows.Forms.Timer();
 
                     Anw1DlgSekTimer.Interval
                         = 1000;

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using jkZ = jkSpiele;
-using jkF = jkFarben;
 
 namespace Anw1;
 

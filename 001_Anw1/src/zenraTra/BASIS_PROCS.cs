@@ -67,7 +67,7 @@ namespace zenraTra
             catch (Exception Ex)
             {
                 // Errors are logged and shown, not passed on to the caller.
-                BPrj.Ausnahmeprotokollierung(Ex, showerror: true);
+                BPrj.Ausnahmeprotokollierung(Ex, Messagebox: true);
             }
         }
         public void VertRollbalken(ScrollEventArgs sea)

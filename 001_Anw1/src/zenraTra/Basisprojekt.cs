@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Diagnostics;            // Process
 using System.Drawing;
 using System.Runtime.InteropServices;
-using Windows.UI.Popups;
 
 namespace zenraTra
 {
@@ -494,9 +493,9 @@ namespace zenraTra
 					// The extra status labels are removed only if present, so calling this twice
 					// does not throw.
 					if (BGlobals.StBar.Items.Contains(StBarLabel2))
-						_ = BGlobals.StBar.Items.Remove(StBarLabel2);
+						BGlobals.StBar.Items.Remove(StBarLabel2);
 					if (BGlobals.StBar.Items.Contains(StBarLabel3))
-						_ = BGlobals.StBar.Items.Remove(StBarLabel3);
+						BGlobals.StBar.Items.Remove(StBarLabel3);
 				}
 				MenuCompleteHandler(null, System.EventArgs.Empty);
 			}
