@@ -1,7 +1,7 @@
 // Stand-in for Windows.Devices.Sensors of the Windows Runtime. Sensors are devices this machine
 // does not have: every GetDefault answers null, as Windows does on a computer without that sensor,
-// so the program takes its own "no sensor" path. Readings and their event args can be made by a
-// caller to hand to a handler. Only the members that the project calls.
+// so the program takes its own "no sensor" path. A test may make a sensor object of its own and
+// readings with their event args to hand to a handler. Only the members that the project calls.
 using System;
 using Windows.Foundation;
 
@@ -17,7 +17,7 @@ namespace Windows.Devices.Sensors
 
 	public sealed class Accelerometer
 	{
-		private Accelerometer() { }
+		public Accelerometer() { }
 		public static Accelerometer GetDefault(AccelerometerReadingType readingType) => null;
 		public uint MinimumReportInterval { get; }
 		public uint ReportInterval { get; set; }
@@ -48,7 +48,7 @@ namespace Windows.Devices.Sensors
 
 	public sealed class SimpleOrientationSensor
 	{
-		private SimpleOrientationSensor() { }
+		public SimpleOrientationSensor() { }
 		public static SimpleOrientationSensor GetDefault() => null;
 		public event TypedEventHandler<SimpleOrientationSensor, SimpleOrientationSensorOrientationChangedEventArgs> OrientationChanged;
 	}
@@ -61,7 +61,7 @@ namespace Windows.Devices.Sensors
 
 	public sealed class LightSensor
 	{
-		private LightSensor() { }
+		public LightSensor() { }
 		public static LightSensor GetDefault() => null;
 		public uint MinimumReportInterval { get; }
 		public uint ReportInterval { get; set; }

@@ -1,0 +1,96 @@
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using Anw1;
+using Xunit;
+using zenraTra;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the programs as their Main does, behind the licence check: the settings files that a
+/// finished start leaves (test version, no exception report on closing) are written first, so no
+/// message box opens, and the message loop is never run, so the licence timer never fires.
+/// </summary>
+static class Programmstart
+{
+	public static string Datei(string Name) => Path.Combine(Application.StartupPath, Name);
+
+	/// <summary>Basis settings as BASISPROJEKT.Programm_Init reads them, padded to 200 bytes.</summary>
+	public static void BasisEinstellungen(BinaryWriter bw, int Sprache, string DialogFileName)
+	{
+		bw.Write(0); bw.Write(0); bw.Write(0);                   // GrafikQualitaet, PixelOffset, EreignisAbfrageMax
+		bw.Write(Sprache); bw.Write(Sprache);                    // User_Language, Help_Language
+		bw.Write(true); bw.Write(true); bw.Write(false);         // Hauptmenü, Statusleiste, Pause
+		bw.Write(true); bw.Write(false);                         // TESTVERSION, Multimedia_Anzeige
+		bw.Write(DialogFileName);
+		bw.Write(false);                                         // Ausnahmemeldung
+		while (bw.BaseStream.Position < 200)
+			bw.Write(false);
+	}
+
+	/// <summary>Anw1_Daten.bin: the Basis settings, then the Anwendung 1 fields padded to 300 bytes.</summary>
+	public static void Anw1Einstellungen(int Sprache = 1, int Raumfaktor = 2, int Wartezeit = 14, string Name = "Anw1_Daten.bin")
+	{
+		using var bw = new BinaryWriter(new FileStream(Datei(Name), FileMode.Create));
+		BasisEinstellungen(bw, Sprache, Application.StartupPath);
+		bw.Write(2);                                             // Raumgrafik
+		bw.Write(Raumfaktor); bw.Write(Raumfaktor); bw.Write(Raumfaktor);
+		bw.Write(0);                                             // HatchStyle
+		bw.Write(Wartezeit);
+		while (bw.BaseStream.Position < 300)
+			bw.Write(false);
+	}
+
+	public static ANWENDUNG1 Anwendung1(int Sprache = 1, int Raumfaktor = 2, int Wartezeit = 14)
+	{
+		Anw1Einstellungen(Sprache, Raumfaktor, Wartezeit);
+		var Anw = new ANWENDUNG1();
+		Anw.Show();
+		Warten(() => Anw.BGlobals.AufrufFilterAnz > 0);
+		return Anw;
+	}
+
+	public static BASISPROJEKT Basisprojekt()
+	{
+		using (var bw = new BinaryWriter(new FileStream(Datei("Init_Daten.bin"), FileMode.Create)))
+			BasisEinstellungen(bw, 1, Application.StartupPath);
+		var Prj = new BASISPROJEKT();
+		Prj.Show();
+		return Prj;
+	}
+
+	public static void Warten(System.Func<bool> Bedingung)
+	{
+		for (int i = 0; i < 300 && !Bedingung(); i++)
+			Thread.Sleep(10);
+		Assert.True(Bedingung());
+	}
+
+	/// <summary>A Basis or Anwendung 1 menu item by its ImageIndex, as the click handlers number them.</summary>
+	public static ToolStripMenuItem Eintrag(ToolStripItemCollection Items, int ImageIndex)
+	{
+		foreach (ToolStripItem Item in Items)
+			if (Item is ToolStripMenuItem MenueItem && MenueItem.ImageIndex == ImageIndex)
+				return MenueItem;
+		return null;
+	}
+
+	/// <summary>Calls a protected or private method of the program, such as an event handler.</summary>
+	public static object Aufruf(object Objekt, string Methode, params object[] Argumente)
+	{
+		for (var Typ = Objekt.GetType(); Typ != null; Typ = Typ.BaseType)
+		{
+			var m = Typ.GetMethod(Methode, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+			if (m != null)
+				return m.Invoke(Objekt, Argumente);
+		}
+		throw new MissingMethodException(Methode);
+	}
+
+	public static void Schliessen(Form Fenster)
+	{
+		Fenster.Close();
+		Fenster.Dispose();
+	}
+}
