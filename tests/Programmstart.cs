@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -42,13 +43,25 @@ static class Programmstart
 			bw.Write(false);
 	}
 
-	public static ANWENDUNG1 Anwendung1(int Sprache = 1, int Raumfaktor = 2, int Wartezeit = 14)
+	/// <summary>
+	/// Runs a job in a shown ANWENDUNG1 once it draws, then checks that no exception was logged and
+	/// closes the window, which writes its settings.
+	/// </summary>
+	public static void Anwendung1(Action<ANWENDUNG1> Job, int Raumfaktor = 2, int Wartezeit = 14)
 	{
-		Anw1Einstellungen(Sprache, Raumfaktor, Wartezeit);
+		Anw1Einstellungen(1, Raumfaktor, Wartezeit);
 		var Anw = new ANWENDUNG1();
-		Anw.Show();
-		Warten(() => Anw.BGlobals.AufrufFilterAnz > 0);
-		return Anw;
+		try
+		{
+			Anw.Show();
+			Warten(() => Anw.BGlobals.AufrufFilterAnz > 0);
+			Job(Anw);
+			Assert.True(Anw.BGlobals.catch_Ausnahmen == 0, File.ReadAllText(Datei("Anwendung 1_Exceptions.txt")));
+		}
+		finally
+		{
+			Schliessen(Anw);
+		}
 	}
 
 	public static BASISPROJEKT Basisprojekt()
