@@ -1,5 +1,9 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using Windows.Devices.Sensors;
 using System.Threading;
 using Anw1;
 using Xunit;
@@ -173,6 +177,211 @@ public class Anw1JobTests
 			Assert.Equal(2, Anw.BGlobals.User_Language);
 			Assert.Equal(2, Anw.BGlobals.Help_Language);
 			Assert.Equal("&Help", Anw.BGlobals.HauptMenueItems[2].Text);
+		});
+	}
+}
+
+public class Anw1JobTests2
+{
+	static DragEventArgs Datei_ziehen(string Pfad) =>
+		new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pfad }), 0, 5, 5, DragDropEffects.Copy, DragDropEffects.None);
+
+	static string Medium(string Name, byte[] Inhalt = null)
+	{
+		var Pfad = Path.Combine(Path.GetTempPath(), Name);
+		File.WriteAllBytes(Pfad, Inhalt ?? new byte[0]);
+		return Pfad;
+	}
+
+	[Fact]
+	public void Druck_verteilt_ein_grosses_Bild_auf_Seiten()
+	{
+		Anwendung1(Anw =>
+		{
+			Anw.BGlobals.Pause = true;
+			// The print dialog is modal, and Mono prints and previews only with a printer installed.
+			var Dialog = new PrintDialog();
+			Setze(Anw, "PrtDialog", Dialog);
+			Setze(Anw, "SeitenAnzHoriz", -1);
+			int Seiten()
+			{
+				using var Seite = new Bitmap(200, 150);
+				using var g = Graphics.FromImage(Seite);
+				int n = 0;
+				PrintPageEventArgs e;
+				do
+				{
+					e = new PrintPageEventArgs(g, new Rectangle(0, 0, 200, 150), new Rectangle(0, 0, 200, 150), new PageSettings());
+					Aufruf(Anw, "OnPrintPage", null, e);
+					n++;
+				}
+				while (e.HasMorePages && n < 20);
+				return n;
+			}
+			Assert.Equal(new Size(336, 258), Anw.BGlobals.BasisBitmap.Size);
+			Assert.Equal(4, Seiten());
+			Assert.Equal(4, Seiten());
+			Dialog.PrinterSettings.PrintRange = PrintRange.SomePages;
+			Dialog.PrinterSettings.FromPage = 2;
+			Dialog.PrinterSettings.ToPage = 3;
+			Assert.Equal(2, Seiten());
+		});
+	}
+
+	[Fact]
+	public void Multimedia_laden_hinter_der_Testversion()
+	{
+		Anwendung1(Anw =>
+		{
+			using (var Bild = new Bitmap(600, 500))
+				Bild.Save(Medium("Bild.png"), ImageFormat.Png);
+			var Ziehen = Datei_ziehen(Path.Combine(Path.GetTempPath(), "Bild.png"));
+			Aufruf(Anw, "PanelOnDragEnter", Anw.BGlobals.FormPanel, Ziehen);
+			Assert.Equal(DragDropEffects.None, Ziehen.Effect);
+			Aufruf(Anw, "BasisMenueOnPopup", null, EventArgs.Empty);
+			Assert.False(Anw.BGlobals.BasisMenueItems[3].Enabled);
+
+			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel, Ziehen);
+			Assert.True(Anw.Image_Anzeige && Anw.BGlobals.Multimedia_Anzeige);
+			Assert.Equal(new Size(600, 500), Anw.BGlobals.BasisBitmap.Size);
+			Assert.Equal("Bild.png", Anw.BGlobals.StBar.Items[0].Text);
+			Anw.BGlobals.BasisMenueItems[4].PerformClick();
+			// Mono shows no scroll bars on a panel without AutoScroll, so the keys, which test
+			// VSProps.Visible, do not scroll there; the wheel does.
+			Assert.True(Anw.BGlobals.Originalgroesse);
+			Assert.Equal(500 - 258, Anw.BGlobals.VSProps.Maximum);
+			Aufruf(Anw, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 120));
+			Aufruf(Anw, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 200, 120));
+			Assert.Equal(120, Anw.BGlobals.VSProps.Value);
+			Assert.Equal(120, Anw.BGlobals.HSProps.Value);
+
+			// a GIF of two frames, one black pixel and one white
+			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel, Datei_ziehen(Medium("Bild.gif", Convert.FromBase64String(
+				"R0lGODlhAQABAIAAAAAAAP///yH/C05FVFNDQVBFMi4wAwEAAAAh+QQACgAAACwAAAAAAQABAAACAkQBACH5BAAKAAAALAAAAAABAAEAAAICTAEAOw=="))));
+			Assert.True(ImageAnimator.CanAnimate(Anw.BGlobals.BasisBitmap));
+
+			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel, Datei_ziehen(Medium("Ton.mp3")));
+			Assert.True(Anw.Audio_Anzeige && !Anw.Image_Anzeige);
+			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel, Datei_ziehen(Medium("Film.mp4")));
+			Assert.True(Anw.Video_Anzeige && !Anw.Audio_Anzeige && Anw.BGlobals.Pause);
+
+			Anw.BGlobals.ProgrammMenueItems[0].PerformClick();
+			Assert.False(Anw.BGlobals.Multimedia_Anzeige || Anw.Video_Anzeige);
+			Assert.Equal("Anwendung 1 bereit...", Anw.BGlobals.StBar.Items[0].Text);
+		});
+	}
+
+	[Fact]
+	public void Statusleiste_an_aus_und_Texte_der_Menuepunkte()
+	{
+		Anwendung1(Anw =>
+		{
+			Aufruf(Anw.BGlobals.BasisMenueItems[2], "OnMouseHover", EventArgs.Empty);
+			Assert.Equal(BASIS_MENUE_TEXTE.BasisMenueTexte[0, 2, 1], Anw.BGlobals.StBar.Items[0].Text);
+			Aufruf(Anw.AGlobals.RaumgrafikMenueItems[3], "OnMouseHover", EventArgs.Empty);
+			Assert.Equal(ANW1_MENUE_TEXTE.RaumgrafikMenueTexte[0, 3, 1], Anw.BGlobals.StBar.Items[0].Text);
+			Aufruf(Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, 3), "OnMouseHover", EventArgs.Empty);
+			Assert.Equal(ANW1_MENUE_TEXTE.Anw1MenueTexte[0, 2, 1], Anw.BGlobals.StBar.Items[0].Text);
+			Anw.BGlobals.BasisMenueItems[5].PerformClick();
+			Assert.False(Anw.BGlobals.StBar.Visible || Anw.BGlobals.StBarAnzeige);
+			Anw.BGlobals.BasisMenueItems[5].PerformClick();
+			Assert.True(Anw.BGlobals.StBar.Visible && Anw.BGlobals.StBarAnzeige);
+		});
+	}
+
+	[Fact]
+	public void Sprache_baut_Menues_Titel_und_Dialog_neu()
+	{
+		Anwendung1(Anw =>
+		{
+			Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, 2).PerformClick();
+			Anw.BGlobals.HtSpracheMenueItems[6].PerformClick();
+			Anw.BGlobals.SpracheMenueItems[5].PerformClick();
+			Assert.Equal("Application 1 (Version d'essai)", Anw.Text);
+			Assert.Equal("&Application 1", Anw.BGlobals.HauptMenueItems[0].Text);
+			Assert.Equal("&Espace-graphique", Eintrag(Anw.BGlobals.BasisKontextMenue.Items, 4).Text);
+			Assert.StartsWith("Les ajustements de la ", Anw.A1Dialog.Text);
+			Assert.True(Anw.BGlobals.SpracheMenueItems[5].Checked);
+			Assert.Equal(6, Anw.BGlobals.Help_Language);
+			Anw.BGlobals.HtSpracheMenueItems[6].PerformClick();
+			Assert.True(Anw.BGlobals.HtSpracheMenueItems[6].Checked && Anw.BGlobals.SpracheMenueItems[5].Checked);
+			Assert.Equal("Application 1 prêt...", Anw.BGlobals.StBar.Items[0].Text);
+		});
+	}
+
+	[Fact]
+	public void Hilfe_ruft_die_chm_Datei_ohne_Fehler()
+	{
+		// Mono's Help.ShowHelp shows nothing for a table of contents; for a topic (Menübefehle) it
+		// shows a modal notice that no help viewer is set.
+		Anwendung1(Anw =>
+		{
+			Anw.BGlobals.HilfeMenueItems[1].PerformClick();
+		});
+	}
+
+	[Fact]
+	public void Ueber_Text_enthaelt_die_verlinkten_Worte()
+	{
+		// HilfeMenueOnClick links these words of ProjektTexte[., 1] in the modal about box.
+		string[] Entwickler = { "Entwickler", "developers", "diseñadores", "fomentador", "sviluppatore", "développeurs" };
+		new ANW1_TEXTE();
+		for (int i = 0; i < 6; i++)
+		{
+			Assert.True(ANW1_TEXTE.ProjektTexte[i, 1].IndexOf("www.devsite.example") >= 2);
+			Assert.True(ANW1_TEXTE.ProjektTexte[i, 1].IndexOf(Entwickler[i]) >= 2);
+		}
+	}
+
+	[Fact]
+	public void Einstellungen_beim_Schliessen_geschrieben_und_beim_Start_gelesen()
+	{
+		Anwendung1(Anw =>
+		{
+			Anw.AGlobals.RaumgrafikMenueItems[1].PerformClick();
+			Anw.AGlobals.Raumfaktor.X = 7;
+			Anw.AGlobals.Soll_Wartezeit = 9;
+			Anw.BGlobals.SpracheMenueItems[1].PerformClick();
+			Anw.Ausnahmeprotokollierung(new InvalidOperationException("Testausnahme"), false);
+			Assert.Contains("Testausnahme", File.ReadAllText(Datei("Anwendung 1_Exceptions.txt")));
+			Anw.BGlobals.catch_Ausnahmen = 0;
+			Anw.Close();
+			var Neu = new ANWENDUNG1();
+			Neu.Show();
+			Assert.Equal(1, Neu.AGlobals.Raumgrafik);
+			Assert.Equal(7, Neu.AGlobals.Raumfaktor.X);
+			Assert.Equal(9, Neu.AGlobals.Soll_Wartezeit);
+			Assert.Equal(2, Neu.BGlobals.User_Language);
+			Schliessen(Neu);
+		});
+	}
+
+	[Fact]
+	public void Umgebungslicht_ohne_Sensor_und_mit_neuem_Messwert()
+	{
+		Anwendung1(Anw =>
+		{
+			Assert.False(Anw.Lichtsensor_Init());
+			Assert.Null(Anw.Lichtsensor);
+			Anw.Lichtsensor = new LightSensor();
+			Anw.Lichtsensor_Handler(Anw.Lichtsensor, new LightSensorReadingChangedEventArgs(new LightSensorReading(55f)));
+			Assert.Equal(55, Anw.AGlobals.Umgebungslichtwert);
+			Assert.True(Anw.AGlobals.neuer_Umgebungslichtwert);
+			Anw.Lichtsensor_Handler(Anw.Lichtsensor, new LightSensorReadingChangedEventArgs(new LightSensorReading(60f)));
+			Assert.Equal(55, Anw.AGlobals.Umgebungslichtwert);
+			Anw.Lichtsensor_Exit();
+		});
+	}
+
+	[Fact]
+	public void Beschleunigungssensor_ohne_Sensor()
+	{
+		Anwendung1(Anw =>
+		{
+			Assert.False(Anw.BSSensor_Init());
+			Assert.Null(Anw.BSSensor);
+			Assert.Null(Anw.EOrtSensor);
+			Anw.BSSensor_Exit();
 		});
 	}
 }

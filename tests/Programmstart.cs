@@ -101,9 +101,25 @@ static class Programmstart
 		throw new MissingMethodException(Methode);
 	}
 
+	/// <summary>Sets a private field of the program, as a modal dialog that a test may not open would.</summary>
+	public static void Setze(object Objekt, string Feld, object Wert)
+	{
+		for (var Typ = Objekt.GetType(); Typ != null; Typ = Typ.BaseType)
+		{
+			var f = Typ.GetField(Feld, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+			if (f != null)
+			{
+				f.SetValue(Objekt, Wert);
+				return;
+			}
+		}
+		throw new MissingFieldException(Feld);
+	}
+
 	public static void Schliessen(Form Fenster)
 	{
-		Fenster.Close();
+		if (!Fenster.IsDisposed)
+			Fenster.Close();
 		Fenster.Dispose();
 	}
 }

@@ -2268,8 +2268,9 @@ namespace zenraTra
 						image.Dispose();										// Image freigeben
 					}
 					// The bitmap graphics then point at the loaded picture, so worker drawing and
-					// saving act on it.
-					BGlobals.BitmapGrafik = Graphics.FromImage(BGlobals.BasisBitmap);
+					// saving act on it. An animated image keeps its indexed bitmap, from which no
+					// Graphics can be made, so they point at a copy of it.
+					BGlobals.BitmapGrafik = Graphics.FromImage(Bildanimation ? new Bitmap(BGlobals.BasisBitmap) : BGlobals.BasisBitmap);
 					ImageSize_Original = BGlobals.BasisBitmap.Size;
 					BGlobals.Multimedia_Anzeige = Image_Anzeige = true;
 					Audio_Anzeige = Video_Anzeige = false;
@@ -2290,6 +2291,7 @@ namespace zenraTra
 				StBarLabel1.ToolTipText = BASIS_TEXTE.BasisTexte[BGlobals.User_Language - 1, 3];
 				PanelOnResize(BGlobals.FormPanel, EventArgs.Empty);
 				BasisProcs.Rollbalkenverw();
+				BGlobals.Pause = false;                     // Zeichnen geht weiter
 			}
 		}
 		protected virtual void Animated_Bitmap(Object value, EventArgs e)
