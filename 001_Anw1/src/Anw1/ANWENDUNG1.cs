@@ -708,11 +708,10 @@ public class ANWENDUNG1 : BASISPROJEKT {
 					Dock = DockStyle.Fill
 				};
 				WebLinkLabel.LinkClicked += WebLinkLabel_LinkClicked;
-				string testen = "www.vendor-site.example";
+				string testen = "www.devsite.example";
 				int start;
 				start = WebLinkLabel.Text.IndexOf(testen);
-				// The link start is put two characters before the found text. If the text is
-				// missing, IndexOf returns -1 and start becomes -3.
+				// The link start is put two characters before the found text.
 				start = start - 2;
 				WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example");
 
