@@ -2033,6 +2033,10 @@ namespace Anw1
                 if (wert < 1 || wert > 25)
                     throw new NotSupportedException();
 
+                // Setting a scroll bar below raises ValueChanged; this flag makes that handler
+                // return at once, so it does not write the clamped bar value back.
+                Grafik2Init = true;
+
                 if (tb == Raumgroesse_X_TextBox)
                 {
                     AGlobals.Raumfaktor.X
@@ -2076,6 +2080,8 @@ namespace Anw1
                         Raumgroesse_Z_ScrollBar.Value
                             = Raumgroesse_Z_ScrollBar.Maximum;
                 }
+
+                Grafik2Init = false;
 
                 AGlobals
                     .Anw1
