@@ -73,6 +73,46 @@ static class Programmstart
 		return Prj;
 	}
 
+	/// <summary>MDIInit_Daten.bin as MDI_FORM.Programm_Init reads it, padded to 100 bytes.</summary>
+	public static void MdiEinstellungen(int Sprache = 1, bool Statusleiste = true, int Anordnung = 0)
+	{
+		using var bw = new BinaryWriter(new FileStream(Datei("MDIInit_Daten.bin"), FileMode.Create));
+		bw.Write(Sprache);
+		bw.Write(Sprache);
+		bw.Write(Statusleiste);
+		bw.Write(Anordnung);
+		while (bw.BaseStream.Position < 100)
+			bw.Write(true);
+	}
+
+	/// <summary>
+	/// Runs a job in a shown Multimedia Theater, with the settings that its windows read, then checks
+	/// that no exception was logged and closes it.
+	/// </summary>
+	public static void Theater(Action<MDIPrj.MDI_FORM> Job)
+	{
+		foreach (var Alt in Directory.GetFiles(Application.StartupPath, "Anw1_Daten?*.bin"))
+			File.Delete(Alt);
+		MdiEinstellungen();
+		Anw1Einstellungen();
+		using (var bw = new BinaryWriter(new FileStream(Datei("Init_Daten.bin"), FileMode.Create)))
+			BasisEinstellungen(bw, 1, Application.StartupPath);
+		var Mdi = new MDIPrj.MDI_FORM();
+		try
+		{
+			Mdi.Show();
+			Job(Mdi);
+			Assert.True(Mdi.MDIGlobals.catch_Ausnahmen == 0, File.ReadAllText(Datei("MMTheater_Exceptions.txt")));
+			foreach (BASISPROJEKT Kind in Mdi.MdiChildren)
+				Assert.Equal(0, Kind.BGlobals.catch_Ausnahmen);
+		}
+		finally
+		{
+			Mdi.MDIGlobals.catch_Ausnahmen = 0;
+			Schliessen(Mdi);
+		}
+	}
+
 	public static void Warten(System.Func<bool> Bedingung)
 	{
 		for (int i = 0; i < 300 && !Bedingung(); i++)

@@ -1027,14 +1027,16 @@ namespace zenraTra
 				// The log file is named after the title without the test suffix. Once it is larger
 				// than 1,000,000 bytes it is started over, otherwise text is appended.
 				string Exception_Filename = DirectoryPath + "\\" + Dateiname + "_Exceptions.txt";
+				// Several windows of one program in the Multimedia Theater share this log, so it is
+				// opened for shared writing.
 				FileInfo fInfo = new FileInfo(Exception_Filename);
 				if (fInfo.Exists && fInfo.Length > 1000000)
 				{
-					BGlobals.SWriter = new StreamWriter(Exception_Filename, false);
+					BGlobals.SWriter = new StreamWriter(new FileStream(Exception_Filename, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
 				}
 				else    // bei vorhandener Datei wird an den existierenden Text angehängt
 				{
-					BGlobals.SWriter = new StreamWriter(Exception_Filename, true);
+					BGlobals.SWriter = new StreamWriter(new FileStream(Exception_Filename, FileMode.Append, FileAccess.Write, FileShare.ReadWrite));
 				}
 				BGlobals.SWriter.AutoFlush = true;
 
@@ -1357,8 +1359,9 @@ namespace zenraTra
 		protected virtual void PanelOnResize(object panel, EventArgs e)
 		{
 			// A minimized window has no usable client size, so the graphics are kept until it is
-			// restored.
-			if (BGlobals.SymbolSize)
+			// restored. Under Mono a restored MDI child is laid out once more at its minimized,
+			// empty size, which is skipped the same way.
+			if (BGlobals.SymbolSize || BGlobals.FormPanel.ClientSize.Width == 0 || BGlobals.FormPanel.ClientSize.Height == 0)
 				return;
 
 			try
