@@ -41,9 +41,7 @@ public class Anw1Tests
 			Assert.NotEqual(Vorher, Bild(Anw));
 		});
 	}
-}
-public class Anw1JobTests
-{
+
 	static ToolStripMenuItem Anw1Eintrag(ANWENDUNG1 Anw, int ImageIndex) =>
 		Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, ImageIndex);
 
@@ -179,10 +177,7 @@ public class Anw1JobTests
 			Assert.Equal("&Help", Anw.BGlobals.HauptMenueItems[2].Text);
 		});
 	}
-}
 
-public class Anw1JobTests2
-{
 	static DragEventArgs Datei_ziehen(string Pfad) =>
 		new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pfad }), 0, 5, 5, DragDropEffects.Copy, DragDropEffects.None);
 
