@@ -23,8 +23,7 @@ public class Anw1RegelTests
 			var Pfad = Path.Combine(Path.GetTempPath(), "Gross.png");
 			using (var Bild = new Bitmap(600, 500))
 				Bild.Save(Pfad, ImageFormat.Png);
-			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel,
-				new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pfad }), 0, 5, 5, DragDropEffects.Copy, DragDropEffects.None));
+			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel, Datei_ziehen(Pfad));
 			Anw.BGlobals.BasisMenueItems[4].PerformClick();
 			var VS = Anw.BGlobals.VSProps;
 			void Rollen(ScrollEventType Typ, ScrollOrientation Richtung = ScrollOrientation.VerticalScroll) =>
@@ -148,16 +147,16 @@ public class Anw1RegelTests
 		{
 			Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, 2).PerformClick();
 			var Dialog = Anw.A1Dialog;
-			TextBox Feld(string Name) => (TextBox)Dialog.Controls.Find(Name, true)[0];
+			TextBox Feld(string Name) => (TextBox)Element(Dialog, Name);
 			void Eingabe(string Name, string Text)
 			{
 				Feld(Name).Text = Text;
 				Aufruf(Feld(Name), "OnLostFocus", EventArgs.Empty);
 			}
-			Dialog.Controls.Find("Formgroesse_checkBox", true).OfType<CheckBox>().Single().Checked = false;
+			((CheckBox)Element(Dialog, "Formgroesse_checkBox")).Checked = false;
 			Eingabe("Raumgroesse_X_TextBox", "20");
 			Assert.Equal(20, Anw.AGlobals.Raumfaktor.X);
-			Assert.Equal(12, ((ScrollBar)Dialog.Controls.Find("Raumgroesse_X_ScrollBar", true)[0]).Value);
+			Assert.Equal(12, ((ScrollBar)Element(Dialog, "Raumgroesse_X_ScrollBar")).Value);
 			foreach (var Falsch in new[] { "26", "0", "x" })
 			{
 				Eingabe("Raumgroesse_Y_TextBox", Falsch);
@@ -169,7 +168,7 @@ public class Anw1RegelTests
 			Assert.Equal("100", Feld("Umgebungslicht_TextBox").Text);
 			Eingabe("Umgebungslicht_TextBox", "1500");
 			Assert.Equal(1500, Anw.AGlobals.Umgebungslichtwert);
-			var Lichtbalken = (ScrollBar)Dialog.Controls.Find("Umgebungslicht_ScrollBar", true)[0];
+			var Lichtbalken = (ScrollBar)Element(Dialog, "Umgebungslicht_ScrollBar");
 			Assert.Equal(Lichtbalken.Maximum, Lichtbalken.Value);
 			Anw.AGlobals.Umgebungslichtwert = 100;
 		});

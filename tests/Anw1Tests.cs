@@ -45,8 +45,6 @@ public class Anw1Tests
 	static ToolStripMenuItem Anw1Eintrag(ANWENDUNG1 Anw, int ImageIndex) =>
 		Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, ImageIndex);
 
-	static Control Element(Form Fenster, string Name) => Fenster.Controls.Find(Name, true)[0];
-
 	[Fact]
 	public void Titel_nach_der_Lizenzpruefung_in_der_gewaehlten_Sprache()
 	{
@@ -177,9 +175,6 @@ public class Anw1Tests
 			Assert.Equal("&Help", Anw.BGlobals.HauptMenueItems[2].Text);
 		});
 	}
-
-	static DragEventArgs Datei_ziehen(string Pfad) =>
-		new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pfad }), 0, 5, 5, DragDropEffects.Copy, DragDropEffects.None);
 
 	static string Medium(string Name, byte[] Inhalt = null)
 	{

@@ -64,15 +64,6 @@ static class Programmstart
 		}
 	}
 
-	public static BASISPROJEKT Basisprojekt()
-	{
-		using (var bw = new BinaryWriter(new FileStream(Datei("Init_Daten.bin"), FileMode.Create)))
-			BasisEinstellungen(bw, 1, Application.StartupPath);
-		var Prj = new BASISPROJEKT();
-		Prj.Show();
-		return Prj;
-	}
-
 	/// <summary>MDIInit_Daten.bin as MDI_FORM.Programm_Init reads it, padded to 100 bytes.</summary>
 	public static void MdiEinstellungen(int Sprache = 1, bool Statusleiste = true, int Anordnung = 0)
 	{
@@ -128,6 +119,12 @@ static class Programmstart
 				return MenueItem;
 		return null;
 	}
+
+	public static Control Element(Form Fenster, string Name) => Fenster.Controls.Find(Name, true)[0];
+
+	/// <summary>A file dragged onto the drawing panel, as PanelOnDragEnter and PanelOnDragDrop take it.</summary>
+	public static DragEventArgs Datei_ziehen(string Pfad) =>
+		new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Pfad }), 0, 5, 5, DragDropEffects.Copy, DragDropEffects.None);
 
 	/// <summary>Calls a protected or private method of the program, such as an event handler.</summary>
 	public static object Aufruf(object Objekt, string Methode, params object[] Argumente)
