@@ -125,6 +125,14 @@ public class Anw1Tests
 			((ScrollBar)Element(Anw.A1Dialog, "Aufrufe_ScrollBar")).Value = 5;
 			((Button)Element(Anw.A1Dialog, "OK")).PerformClick();
 			Assert.Equal(5, Anw.AGlobals.Soll_Wartezeit);
+			// closed by its close box, the dialog keeps the value, and the next Abbrechen goes back to it
+			Anw1Eintrag(Anw, 2).PerformClick();
+			((ScrollBar)Element(Anw.A1Dialog, "Raumgroesse_Z_ScrollBar")).Value = 7;
+			Anw.A1Dialog.Close();
+			Anw1Eintrag(Anw, 2).PerformClick();
+			((ScrollBar)Element(Anw.A1Dialog, "Raumgroesse_Z_ScrollBar")).Value = 9;
+			((Button)Element(Anw.A1Dialog, "Abbrechen")).PerformClick();
+			Assert.Equal(7, Anw.AGlobals.Raumfaktor.Z);
 		});
 	}
 
@@ -162,12 +170,16 @@ public class Anw1Tests
 			Dialog = new BASIS_DIALOG(Anw.BGlobals) { Owner = Anw };
 			Dialog.Show();
 			((CheckBox)Element(Dialog, "checkBoxStatusBar")).Checked = false;
+			((CheckBox)Element(Dialog, "checkBoxHauptMenue")).Checked = false;
 			((NumericUpDown)Element(Dialog, "OpacityNumericUpDown")).Value = 80;
 			((RadioButton)Element(Dialog, "QualitaethochRadioButton")).Checked = true;
 			((RadioButton)Element(Dialog, "RB_BDS_English")).Checked = true;
 			Dialog.DialogResult = DialogResult.OK;
 			Dialog.Close();
-			Assert.False(Anw.BGlobals.StBarAnzeige || Anw.BGlobals.StBar.Visible);
+			Assert.False(Anw.BGlobals.StBarAnzeige || Anw.BGlobals.StBar.Visible || Anw.BGlobals.BasisHauptMenueAnzeige);
+			var Vorher = Bild(Anw);
+			Thread.Sleep(300);
+			Assert.NotEqual(Vorher, Bild(Anw));
 			Assert.Equal(0.8, Anw.Opacity, 2);
 			Assert.Equal(2, Anw.BGlobals.GrafikQualitaet);
 			Assert.Equal(2, Anw.BGlobals.User_Language);
@@ -228,8 +240,7 @@ public class Anw1Tests
 			var Ziehen = Datei_ziehen(Path.Combine(Path.GetTempPath(), "Bild.png"));
 			Aufruf(Anw, "PanelOnDragEnter", Anw.BGlobals.FormPanel, Ziehen);
 			Assert.Equal(DragDropEffects.None, Ziehen.Effect);
-			Aufruf(Anw, "BasisMenueOnPopup", null, EventArgs.Empty);
-			Assert.False(Anw.BGlobals.BasisMenueItems[3].Enabled);
+			Assert.False(Anw.BGlobals.BasisMenueItems[3].Enabled);          // as built, before any popup
 
 			Aufruf(Anw, "PanelOnDragDrop", Anw.BGlobals.FormPanel, Ziehen);
 			Assert.True(Anw.Image_Anzeige && Anw.BGlobals.Multimedia_Anzeige);
@@ -273,9 +284,9 @@ public class Anw1Tests
 			Aufruf(Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, 3), "OnMouseHover", EventArgs.Empty);
 			Assert.Equal(ANW1_MENUE_TEXTE.Anw1MenueTexte[0, 2, 1], Anw.BGlobals.StBar.Items[0].Text);
 			Anw.BGlobals.BasisMenueItems[5].PerformClick();
-			Assert.False(Anw.BGlobals.StBar.Visible || Anw.BGlobals.StBarAnzeige);
+			Assert.False(Anw.BGlobals.StBar.Visible || Anw.BGlobals.StBarAnzeige || Anw.BGlobals.BasisMenueItems[5].Checked);
 			Anw.BGlobals.BasisMenueItems[5].PerformClick();
-			Assert.True(Anw.BGlobals.StBar.Visible && Anw.BGlobals.StBarAnzeige);
+			Assert.True(Anw.BGlobals.StBar.Visible && Anw.BGlobals.StBarAnzeige && Anw.BGlobals.BasisMenueItems[5].Checked);
 		});
 	}
 

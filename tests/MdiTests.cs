@@ -80,8 +80,11 @@ public class MdiTests
 			Assert.False(Mdi.MDIGlobals.KonfigurationsMenueItems[1].Visible || Mdi.MDIGlobals.KonfigurationsMenueItems[2].Visible || Mdi.MDIGlobals.KonfigurationsMenueItems[4].Visible);
 			Mdi.MDIGlobals.KonfigurationsMenueItems[0].PerformClick();
 			Assert.Single(Mdi.MdiChildren);
+			Anw1Dateien(5);
 			Mdi.MDIGlobals.KonfigurationsMenueItems[3].PerformClick();
 			Assert.Equal(5, Mdi.MdiChildren.Length);
+			foreach (BASISPROJEKT Kind in Mdi.MdiChildren)
+				((ANWENDUNG1)Kind).AGlobals.Raumfaktor.X = 10 + Kind.BGlobals.ProgrammNr;
 
 			var Ordner = Datei("Konfigurationen/Test");
 			Directory.CreateDirectory(Ordner);
@@ -89,17 +92,17 @@ public class MdiTests
 				File.Delete(Alt);
 			Mdi.MDI_Konfiguration_Speichern(Path.Combine(Ordner, "MDIInit_Daten.bin"));
 			Assert.True(File.Exists(Path.Combine(Ordner, "MDIInit_Daten.bin")));
-			Assert.True(File.Exists(Path.Combine(Ordner, "Anw1_Daten.bin")));
+			Assert.Equal(new[] { "Anw1_Daten.bin", "Anw1_Daten2.bin", "Anw1_Daten3.bin", "Anw1_Daten4.bin", "Anw1_Daten5.bin" },
+				Directory.GetFiles(Ordner, "Anw1_Daten*.bin").Select(Path.GetFileName).OrderBy(n => n));
 			Assert.Equal("/Konfigurationen/Test", Mdi.MDIGlobals.Konfig_Dateiname.ToString());
 			Aufruf(Mdi, "MenuCompleteHandler", null, EventArgs.Empty);
 			Assert.Equal("/Konfigurationen/Test", Mdi.MDIGlobals.StBar.Items[0].Text);
 
 			foreach (var Kind in Mdi.MdiChildren)
 				Kind.Close();
-			File.Copy(Path.Combine(Ordner, "Anw1_Daten.bin"), Path.Combine(Ordner, "Anw1_Daten_2.bin"));
 			Mdi.MDI_Konfiguration_Laden(Path.Combine(Ordner, "MDIInit_Daten.bin"));
-			Assert.Equal(2, Mdi.MdiChildren.Length);
-			Assert.True(File.Exists(Datei("Anw1_Daten2.bin")));
+			Assert.Equal(new[] { 11, 12, 13, 14, 15 }, Mdi.MdiChildren.Select(k => ((ANWENDUNG1)k).AGlobals.Raumfaktor.X).OrderBy(x => x));
+			Assert.True(File.Exists(Datei("Anw1_Daten5.bin")));
 		});
 	}
 
@@ -108,6 +111,7 @@ public class MdiTests
 	{
 		Theater(Mdi =>
 		{
+			Anw1Dateien(2);
 			var Erste = Neue_Anwendung1(Mdi);
 			var Zweite = Neue_Anwendung1(Mdi);
 			var Formen = Mdi.MDIGlobals.FormenMenueItems;
@@ -122,7 +126,8 @@ public class MdiTests
 			Formen[5].PerformClick();
 			Assert.All(Mdi.MdiChildren, k => Assert.Equal(FormWindowState.Normal, k.WindowState));
 			Formen[3].PerformClick();
-			Assert.False(Mdi.MDIGlobals.StBarAnzeige || Mdi.MDIGlobals.StBar.Visible);
+			Aufruf(Mdi, "FormenMenueOnPopup", null, EventArgs.Empty);
+			Assert.False(Mdi.MDIGlobals.StBarAnzeige || Mdi.MDIGlobals.StBar.Visible || Formen[3].Checked);
 			Formen[3].PerformClick();
 			Assert.True(Mdi.MDIGlobals.StBar.Visible);
 			Assert.Same(Formen[0].Owner, Mdi.MainMenuStrip.MdiWindowListItem.DropDown);
@@ -186,6 +191,7 @@ public class MdiTests
 	{
 		Theater(Mdi =>
 		{
+			Anw1Dateien(2);
 			var Erste = Neue_Anwendung1(Mdi);
 			var Zweite = Neue_Anwendung1(Mdi);
 			Erste.Activate();
@@ -200,6 +206,7 @@ public class MdiTests
 	{
 		Theater(Mdi =>
 		{
+			Anw1Dateien(4);
 			var Fenster = Enumerable.Range(0, 3).Select(i => Neue_Anwendung1(Mdi)).ToArray();
 			Assert.Equal(new[] { 1, 2, 3 }, Fenster.Select(f => f.BGlobals.ProgrammNr));
 			Fenster[1].Close();
@@ -207,6 +214,54 @@ public class MdiTests
 			Assert.Equal(4, Neue_Anwendung1(Mdi).BGlobals.ProgrammNr);
 			Mdi.MDIGlobals.ProgrammMenueItems[1].PerformClick();
 			Assert.Equal(1, ((BASISPROJEKT)Mdi.MdiChildren.Last()).BGlobals.ProgrammNr);
+		});
+	}
+
+	[Fact]
+	public void Jedes_Anwendung1_Fenster_hat_seine_Einstellungsdatei()
+	{
+		Theater(Mdi =>
+		{
+			Anw1Einstellungen(Raumfaktor: 5, Name: "Anw1_Daten2.bin");
+			var Erste = Neue_Anwendung1(Mdi);
+			var Zweite = Neue_Anwendung1(Mdi);
+			Assert.Equal(2, Erste.AGlobals.Raumfaktor.X);
+			Assert.Equal(5, Zweite.AGlobals.Raumfaktor.X);
+			Zweite.AGlobals.Raumfaktor.X = 7;
+			Zweite.Close();
+			Assert.Equal(7, Neue_Anwendung1(Mdi).AGlobals.Raumfaktor.X);
+		});
+	}
+
+	[Fact]
+	public void Wiederherstellen_mit_gespeicherter_Anordnung_und_Statusleiste()
+	{
+		Theater(Mdi =>
+		{
+			Aufruf(Mdi, "FormenMenueOnPopup", null, EventArgs.Empty);      // no child: layout items disabled
+			MdiEinstellungen(Statusleiste: false, Anordnung: 1);
+			Anw1Dateien(2);
+			Assert.True(Mdi.MDI_Konfiguration(3));
+			var Fenster = Mdi.MdiChildren;
+			Assert.Equal(2, Fenster.Length);
+			Assert.Equal(Fenster[0].Top, Fenster[1].Top);                 // tiled side by side
+			Assert.NotEqual(Fenster[0].Left, Fenster[1].Left);
+			Assert.False(Mdi.MDIGlobals.FormenMenueItems[3].Checked);
+		});
+	}
+
+	[Fact]
+	public void Beenden_eines_Kindfensters_beendet_das_Theater()
+	{
+		Theater(Mdi =>
+		{
+			var Anw = Neue_Anwendung1(Mdi);
+			Mdi.MDIGlobals.ProgrammMenueItems[1].PerformClick();
+			var Basis = Mdi.MdiChildren.Single(k => !(k is ANWENDUNG1));
+			File.Delete(Datei("MDIInit_Daten.bin"));
+			Eintrag(Anw.BGlobals.HauptMenueItems[0].DropDownItems, 3).PerformClick();
+			Assert.True(Mdi.IsDisposed && Anw.IsDisposed && Basis.IsDisposed);
+			Assert.True(File.Exists(Datei("MDIInit_Daten.bin")));
 		});
 	}
 }

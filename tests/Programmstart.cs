@@ -64,6 +64,13 @@ static class Programmstart
 		}
 	}
 
+	/// <summary>The settings files of the theater's Anwendung 1 windows 2 to Bis, Anw1_Daten2.bin and on.</summary>
+	public static void Anw1Dateien(int Bis)
+	{
+		for (int n = 2; n <= Bis; n++)
+			Anw1Einstellungen(Name: $"Anw1_Daten{n}.bin");
+	}
+
 	/// <summary>MDIInit_Daten.bin as MDI_FORM.Programm_Init reads it, padded to 100 bytes.</summary>
 	public static void MdiEinstellungen(int Sprache = 1, bool Statusleiste = true, int Anordnung = 0)
 	{

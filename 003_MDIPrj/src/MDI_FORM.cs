@@ -652,7 +652,8 @@ namespace MDIPrj
 		protected virtual void FormenMenueOnPopup(Object menue, EventArgs ea)
 		{
 			// Item 3, the status bar toggle, stays usable without child windows, so it is left out
-			// here.
+			// here; its mark follows StBarAnzeige, also after a loaded configuration.
+            MDIGlobals.FormenMenueItems[3].Checked = MDIGlobals.StBarAnzeige;
 			if (MdiChildren.Length != 0)
 			{
                 MDIGlobals.FormenMenueItems[0].Enabled = true;
@@ -1241,6 +1242,7 @@ namespace MDIPrj
 				{
                     MDIGlobals.StBar.Show();
                 }
+                FormenMenueOnPopup(null, EventArgs.Empty);     // a disabled item would ignore the click
                 MDIGlobals.FormenMenueItems[MDIGlobals.Formen_Anordnung].PerformClick();
                 return true;
 			}
@@ -1341,8 +1343,10 @@ namespace MDIPrj
                     if (MdiChild is ANWENDUNG1)
 					{
 						// Each ANWENDUNG1 window writes its own file next to the saved
-						// configuration, using the same relative folder.
-						MdiChild.Programm_Init(2, Anw1_Datei);
+						// configuration, using the same relative folder: window n from 2 on
+						// writes Anw1_Daten<n>.bin.
+						var Nr = MdiChild.BGlobals.ProgrammNr;
+						MdiChild.Programm_Init(2, Nr > 1 ? Path.ChangeExtension(Anw1_Datei, null) + Nr + ".bin" : Anw1_Datei);
 					}
 				}
 			}

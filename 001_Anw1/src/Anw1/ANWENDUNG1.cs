@@ -87,9 +87,11 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 		string ProgrammEinstellungenINI;
 		// Any file name other than the own settings file is replaced by it, so this class's fields
-		// are always read from and written to that file.
-		if(Path.GetFileName(FileName) != Path.GetFileName(Init_Dateiname))
-			ProgrammEinstellungenINI = base.Programm_Init(Aktion, Init_Dateiname);
+		// are always read from and written to that file. Window n (from 2 on) of the Multimedia
+		// Theater has its own file, Anw1_Daten<n>.bin, as the theater's Laden names them.
+		string Eigene_Datei = BGlobals.ProgrammNr > 1 ? Init_Dateiname.Replace(".bin", BGlobals.ProgrammNr + ".bin") : Init_Dateiname;
+		if(Path.GetFileName(FileName) != Path.GetFileName(Eigene_Datei))
+			ProgrammEinstellungenINI = base.Programm_Init(Aktion, Eigene_Datei);
 		else
 			ProgrammEinstellungenINI = base.Programm_Init(Aktion, FileName);
 
@@ -531,9 +533,14 @@ public class ANWENDUNG1 : BASISPROJEKT {
 						break;
 						case 3: {
 							// Closing the form and then calling Application.Exit also ends any
-							// other open form, such as the settings dialog.
-							Close();
-							Application.Exit();
+							// other open form, such as the settings dialog. Inside the Multimedia
+							// Theater the theater is closed, which closes all its windows.
+							if(MdiParent != null) {
+								MdiParent.Close();
+							} else {
+								Close();
+								Application.Exit();
+							}
 						}
 						break;
 					}

@@ -858,6 +858,11 @@ namespace Anw1
                 .Anw1
                 .A1Dialog
                 = null;
+
+            // However the dialog closes, the next opening takes fresh Cancel snapshots.
+            AGlobals
+                .Anw1Dialog_Init
+                = false;
         }
 
 

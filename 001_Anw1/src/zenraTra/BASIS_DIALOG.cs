@@ -14,6 +14,7 @@ namespace zenraTra
 {
 private System.Windows.Forms.Button OK;
 private System.Windows.Forms.Button Abbrechen;
+private System.Windows.Forms.Button HilfeButton;
 private System.Windows.Forms.TabControl tabControl1;
 private System.Windows.Forms.TabPage tabPage1;
 private System.Windows.Forms.TabPage tabPage2;
@@ -71,6 +72,7 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
   {
     OK = new Button();
     Abbrechen = new Button();
+    HilfeButton = new Button();
     tabControl1 = new TabControl();
     tabPage1 = new TabPage();
     HgrTransparentCheckBox = new CheckBox();
@@ -140,6 +142,17 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
     Abbrechen.Size = new Size(75, 23);
     Abbrechen.TabIndex = 21;
     Abbrechen.Text = "Abbrechen";
+    // 
+    // HilfeButton
+    // 
+    HilfeButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+    HilfeButton.FlatStyle = FlatStyle.System;
+    HilfeButton.Location = new Point(204, 222);
+    HilfeButton.Name = "HilfeButton";
+    HilfeButton.Size = new Size(75, 23);
+    HilfeButton.TabIndex = 22;
+    HilfeButton.Text = "Hilfe";
+    HilfeButton.Click += new EventHandler(HilfeButton_Click);
     // 
     // tabControl1
     // 
@@ -497,6 +510,7 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
     Controls.Add(tabControl1);
     Controls.Add(OK);
     Controls.Add(Abbrechen);
+    Controls.Add(HilfeButton);
     Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
     FormBorderStyle = FormBorderStyle.FixedDialog;
     HelpButton = true;
@@ -558,6 +572,8 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
 
     Abbrechen.Text = BDTexte.Basistexte[df,1,0];
     DialogToolTip.SetToolTip(Abbrechen,BDTexte.Basistexte[df,1,1]);
+
+    HilfeButton.Text = BASIS_MENUE_TEXTE.HauptMenueTexte[df,2,0];
     
     //............................................................................. 
     checkBoxHauptMenue.Text = BDTexte.Seite_1_Texte[df,0,0];
@@ -873,7 +889,8 @@ Point pos = tabPage.PointToClient(Control.MousePosition);
     else
     {
       BGlobals.BasisHauptMenueAnzeige = false; 
-      BGlobals.BPrj.MainMenuStrip = null;
+      // Mono's setter stores null and then throws a NullReferenceException; .NET takes null.
+      try { BGlobals.BPrj.MainMenuStrip = null; } catch (NullReferenceException) { }
     }
 
     // Anzeige Statusbar, Ausnahmemeldung

@@ -864,6 +864,7 @@ namespace zenraTra
 				BasisMenueItems[1].ShortcutKeys = Keys.Control | Keys.P;
 				BasisMenueItems[2].ShortcutKeys = Keys.Control | Keys.S;
 				BasisMenueItems[3].ShortcutKeys = Keys.Control | Keys.L;
+				BasisMenueItems[3].Enabled = !BGlobals.TESTVERSION;	// wie BasisMenueOnPopup
 				BasisMenueItems[4].ShortcutKeys = Keys.Control | Keys.O;
 				BasisMenueItems[4].Checked = BGlobals.Originalgroesse;
 				BasisMenueItems[5].Checked = BGlobals.StBarAnzeige;
@@ -1740,7 +1741,7 @@ namespace zenraTra
 				case 5:											// StatusBar an / aus)
 					{
 						BGlobals.StBar.Visible = !(BGlobals.StBar.Visible);
-						BGlobals.StBarAnzeige = BGlobals.StBar.Visible;
+						MenueItem.Checked = BGlobals.StBarAnzeige = BGlobals.StBar.Visible;
 						break;
 					}
 			}
