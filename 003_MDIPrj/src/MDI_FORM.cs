@@ -1335,7 +1335,6 @@ namespace MDIPrj
 				MDIGlobals.Konfig_Dateiname.Remove(0, MDIGlobals.Konfig_Dateiname.Length);
                 MDIGlobals.Konfig_Dateiname.Insert(0, Path.GetDirectoryName(FStr.ToString()));
                 Programm_Init(2, FStr.ToString());
-				Anw1_Datei = Path.GetDirectoryName(FStr.ToString()) + @"\" + Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
 				//'Speichern der Anwendung1-Konfigurationen
 				for (var i = 0; i < MdiChildren.Length; i++)
 				{
@@ -1343,10 +1342,8 @@ namespace MDIPrj
                     if (MdiChild is ANWENDUNG1)
 					{
 						// Each ANWENDUNG1 window writes its own file next to the saved
-						// configuration, using the same relative folder: window n from 2 on
-						// writes Anw1_Daten<n>.bin.
-						var Nr = MdiChild.BGlobals.ProgrammNr;
-						MdiChild.Programm_Init(2, Nr > 1 ? Path.ChangeExtension(Anw1_Datei, null) + Nr + ".bin" : Anw1_Datei);
+						// configuration, using the same relative folder and its own file name.
+						MdiChild.Programm_Init(2, Path.GetDirectoryName(FStr.ToString()) + ((ANWENDUNG1)MdiChild).Eigene_Datei);
 					}
 				}
 			}

@@ -25,6 +25,12 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 	private readonly string Init_Dateiname = "\\Anw1_Daten.bin";
 
+	/// <summary>
+	/// Eigene Einstellungsdatei: window n (from 2 on) of the Multimedia Theater has its own file,
+	/// Anw1_Daten&lt;n&gt;.bin, as the theater's Laden names them.
+	/// </summary>
+	public string Eigene_Datei => BGlobals.ProgrammNr > 1 ? Init_Dateiname.Replace(".bin", BGlobals.ProgrammNr + ".bin") : Init_Dateiname;
+
 	private DateTime Startzeit;
 
 	/// <summary>
@@ -87,9 +93,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 		string ProgrammEinstellungenINI;
 		// Any file name other than the own settings file is replaced by it, so this class's fields
-		// are always read from and written to that file. Window n (from 2 on) of the Multimedia
-		// Theater has its own file, Anw1_Daten<n>.bin, as the theater's Laden names them.
-		string Eigene_Datei = BGlobals.ProgrammNr > 1 ? Init_Dateiname.Replace(".bin", BGlobals.ProgrammNr + ".bin") : Init_Dateiname;
+		// are always read from and written to that file.
 		if(Path.GetFileName(FileName) != Path.GetFileName(Eigene_Datei))
 			ProgrammEinstellungenINI = base.Programm_Init(Aktion, Eigene_Datei);
 		else
