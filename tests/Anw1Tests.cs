@@ -102,6 +102,29 @@ public class Anw1Tests
 			Anw.ThreadSynchroEnde();
 			Anw.AGlobals.RaumgrafikMenueItems[1].PerformClick();
 			Assert.True(Anw.AGlobals.RaumgrafikKontextMenueItems[1].Checked);
+			// Pinsel with one surround colour: the floor's gradient is centred on the floor
+			var Farben = (Color[])typeof(EVENT_PROCS).GetField("SurroundColor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(Anw.EProcs);
+			for (int i = 0; i < Farben.Length; i++)
+				Farben[i] = Color.Black;
+			Anw.AGlobals.Raumgrafik = 0;
+			Anw.EProcs.Raumgrafik(false);
+			var Boden = Anw.AGlobals.RaumbodenRect;
+			int Mx = Boden.Left + Boden.Width / 2, My = Boden.Top + Boden.Height / 2, Dx = Boden.Width / 4, Dy = Boden.Height / 4;
+			Anw.ThreadSynchroStart();
+			var b = Anw.BGlobals.BasisBitmap;
+			// the ring lies halfway between rim and middle, the same on both sides (a pixel's rounding aside)
+			foreach (var (a, c) in new[] { (b.GetPixel(Mx - Dx, My), b.GetPixel(Mx + Dx, My)), (b.GetPixel(Mx, My - Dy), b.GetPixel(Mx, My + Dy)) })
+			{
+				Assert.InRange(a.R, 40, 255);
+				Assert.InRange(a.R - c.R, -5, 5);
+			}
+			Anw.ThreadSynchroEnde();
+			// durchsichtig with the window partly off the screen: the screen copy fails, the window stays shown
+			Anw.Left = -2000;
+			Anw.AGlobals.RaumgrafikMenueItems[3].PerformClick();
+			Assert.True(Anw.Visible);
+			Assert.Equal(1, Anw.BGlobals.catch_Ausnahmen);
+			Anw.BGlobals.catch_Ausnahmen = 0;
 		});
 	}
 

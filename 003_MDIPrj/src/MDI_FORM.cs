@@ -45,7 +45,9 @@ namespace MDIPrj
 				MDIForm = new MDI_FORM();
 				Application.Run(MDIForm);
 			}
-			catch (Exception ausnahme)
+			// Before the main window exists there is no log to write to, so the error is not
+			// caught here and reaches the runtime as it was thrown.
+			catch (Exception ausnahme) when (MDIForm != null)
 			{
 				MDIForm.Ausnahmeprotokollierung(ausnahme, true);
 			}
@@ -56,7 +58,7 @@ namespace MDIPrj
 		private static void CurrentDomain_UnhandledException(Object sender, UnhandledExceptionEventArgs uexcea)
 		{
 			var Fehler = uexcea.ExceptionObject as Exception;
-			MDIForm.Ausnahmeprotokollierung(Fehler, true);
+			MDIForm?.Ausnahmeprotokollierung(Fehler, true);
 		}
 		/// <summary>% Globale Fehlerbehandlung
 		/// 

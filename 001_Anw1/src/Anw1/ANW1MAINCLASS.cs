@@ -32,7 +32,9 @@ public static class ANW1MAINCLASS
       Appl1=new ANWENDUNG1();
       Application.Run(Appl1);
     }
-    catch (Exception ex)
+    // Before the main window exists there is no log to write to, so the error is not caught
+    // here and reaches the runtime as it was thrown.
+    catch (Exception ex) when (Appl1!=null)
     {
       Appl1.Ausnahmeprotokollierung(ex,true);
     }
@@ -42,7 +44,7 @@ public static class ANW1MAINCLASS
   {
     // ExceptionObject is typed object and need not be an Exception, so ex may be null here.
     Exception? ex=uexcea.ExceptionObject as Exception;
-    Appl1.Ausnahmeprotokollierung(ex,true);
+    Appl1?.Ausnahmeprotokollierung(ex,true);
   }
   static void Application_ThreadException(object sender,ThreadExceptionEventArgs thexcea)
   {

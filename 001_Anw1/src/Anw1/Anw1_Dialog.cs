@@ -966,6 +966,10 @@ namespace Anw1
                     .Lichtsensor_aktiv
                     = AGlobals.Lichtsensor_aktiv_Alt;
 
+                // A sensor switched on in this session is released again, as the check box does.
+                if (!AGlobals.Lichtsensor_aktiv)
+                    BGlobals.BPrj.Lichtsensor_Exit();
+
                 AGlobals
                     .Raumfaktor
                     = AGlobals.Raumfaktor_Alt;

@@ -327,14 +327,21 @@ public partial class EVENT_PROCS
             // -----------------------------
             // Desktopkopie für hinter Form.
             BPrj.Visible = false;
-            System.Threading.Thread.Sleep(200);
-            Point DesktopOffpoint = new(AGlobals.SpielfeldRect.Left, AGlobals.SpielfeldRect.Top);
-            Point ETscreenpoint;
-            // The playing field's client position is turned into screen coordinates, so exactly
-            // the desktop area behind the field is copied.
-            ETscreenpoint = BPrj.PointToScreen(DesktopOffpoint);
-            DesktopGrafik.CopyFromScreen(ETscreenpoint, Point.Empty, SpielfeldRect.Size);
-            BPrj.Visible = true;
+            // The form is shown again in finally, also when the screen cannot be copied.
+            try
+            {
+                System.Threading.Thread.Sleep(200);
+                Point DesktopOffpoint = new(AGlobals.SpielfeldRect.Left, AGlobals.SpielfeldRect.Top);
+                Point ETscreenpoint;
+                // The playing field's client position is turned into screen coordinates, so exactly
+                // the desktop area behind the field is copied.
+                ETscreenpoint = BPrj.PointToScreen(DesktopOffpoint);
+                DesktopGrafik.CopyFromScreen(ETscreenpoint, Point.Empty, SpielfeldRect.Size);
+            }
+            finally
+            {
+                BPrj.Visible = true;
+            }
             // -----------------------------
 
             using (TextureBrush DesktopBoden = new(DesktopBitmap))
@@ -787,9 +794,9 @@ public partial class EVENT_PROCS
                 Color ColorMitte = Zentralfarbe;
                 Diffuse_Reflexion(ref ColorMitte, Raumfaktor);
                 PBoden.CenterColor = ColorMitte;
-                // The centre point is given in floor-local sizes, half the width and half the
-                // height, and not in absolute bitmap coordinates.
-                PBoden.CenterPoint = new Point(RaumbodenRect.Width / 2, RaumbodenRect.Height / 2);
+                // The centre point is given in the same bitmap coordinates as the path points, so
+                // it is the middle of the floor rectangle.
+                PBoden.CenterPoint = new Point(RaumbodenRect.Left + RaumbodenRect.Width / 2, RaumbodenRect.Top + RaumbodenRect.Height / 2);
                 Color[] ColorsBoden = (Color[])SurroundColor.Clone();
                 PBoden.SurroundColors = ColorsBoden;
                 PBoden.SetBlendTriangularShape(0.5f, 0.5f);

@@ -777,6 +777,8 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
         RB_HTS_other.Checked = true;
         break;
     }
+
+    base.OnLoad(e);
   }
 
 
@@ -829,10 +831,10 @@ Point pos = tabPage.PointToClient(Control.MousePosition);
   // zeigen geeigneten Text an 
   try
   {
-    // GetHelpString of a control without a string, or of null, can yield null. Length then throws
-    // and the catch below handles it.
-    inhalt = DialogHilfe.GetHelpString(ctrl);
-    if (inhalt.Length > 0)
+    // With no control found the tab page is asked. A control without a help string yields null,
+    // and then the generic text is shown.
+    inhalt = DialogHilfe.GetHelpString(ctrl ?? tabPage);
+    if (!string.IsNullOrEmpty(inhalt))
       MessageBox.Show(inhalt,BASIS_TEXTE.BasisTexte[hse,0],MessageBoxButtons.OK,MessageBoxIcon.Information);
     else
       MessageBox.Show(BDTexte.Dialogtexte[hse,4],BASIS_TEXTE.BasisTexte[hse,0],MessageBoxButtons.OK,MessageBoxIcon.Information);

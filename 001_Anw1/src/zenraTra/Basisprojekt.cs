@@ -228,11 +228,14 @@ namespace zenraTra
 			// reports itself idle through SynchroStatus and yields for 1 ms.
 			do
 			{
+				// SynchroStatus is cleared before ThreadSynchro is read, so a UI thread that has
+				// just set ThreadSynchro either sees the worker busy and waits, or the worker sees
+				// ThreadSynchro and does not start Basis. While Basis runs the UI thread must not
+				// replace GDIPlus or BasisBitmap.
+				SynchroStatus = false;
+				Thread.MemoryBarrier();
 				if (!ThreadSynchro)
 				{
-					// SynchroStatus is false only while Basis runs. This is the window in which
-					// the UI thread must not replace GDIPlus or BasisBitmap.
-					SynchroStatus = false;
 					Basis();
 					if (BGlobals.Pause && !BGlobals.Pause_Aussetzen)
 					{
@@ -254,6 +257,7 @@ namespace zenraTra
 			// ThreadSynchro is set before the wait, so the worker stops starting new drawing
 			// passes while the UI thread waits for the current one to finish.
 			ThreadSynchro = true;
+			Thread.MemoryBarrier();                     // ThreadSynchro is seen before SynchroStatus is read
 			// Calls can nest, for example ErzeugeFormMenues calling PanelOnResize through other
 			// handlers. The counter makes only the outermost ThreadSynchroEnde release the worker.
 			SynchroStarts++;
@@ -1886,7 +1890,7 @@ namespace zenraTra
 		protected virtual void BasisBitmapSpeichern()
 		{
 			BGlobals.Pause = true;
-			SaveFileDialog SaveDialog = new SaveFileDialog();
+			using SaveFileDialog SaveDialog = new SaveFileDialog();
 			// The dialog starts at the last multimedia or saved file.
 			SaveDialog.InitialDirectory = Path.GetDirectoryName(DialogFileName);
 			SaveDialog.FileName = Path.GetFileNameWithoutExtension(DialogFileName);
@@ -1960,7 +1964,6 @@ namespace zenraTra
 				// DialogFileName is updated only after a successful save, so a failed save keeps
 				// the previous path.
 				DialogFileName = SaveDialog.FileName;
-				SaveDialog.Dispose();
 			}
 		}
 		protected virtual void BasisBitmapDrucken()
@@ -1991,14 +1994,14 @@ namespace zenraTra
 				}
 				else
 				{
-					PageSetupDialog PgSetupDialog = new PageSetupDialog();	// einfache Drucker-Eigenschaften-Dialogbox
+					using PageSetupDialog PgSetupDialog = new PageSetupDialog();	// einfache Drucker-Eigenschaften-Dialogbox
 
 					PgSetupDialog.Document = PrtDoc;
 					PgSetupDialog.AllowMargins = false;
 
 					if (PgSetupDialog.ShowDialog() == DialogResult.OK)
 					{
-						PrintPreviewDialog PrtView = new PrintPreviewDialog();
+						using PrintPreviewDialog PrtView = new PrintPreviewDialog();
 
 						PrtView.Owner = this;
 						PrtView.Document = PrtDoc;
@@ -2436,6 +2439,7 @@ namespace zenraTra
 			{
 				BSSensor.ReadingChanged -= new Windows.Foundation.TypedEventHandler<Windows.Devices.Sensors.Accelerometer,
 											Windows.Devices.Sensors.AccelerometerReadingChangedEventArgs>(BSSensor_Handler);
+				BSSensor.Shaken -= BSSensor_Shaken_Handler;
 				// Setting ReportInterval to 0 returns the sensor to its default rate before it is
 				// released.
 				BSSensor.ReportInterval = 0;
