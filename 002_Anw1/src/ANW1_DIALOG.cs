@@ -696,6 +696,8 @@ namespace Anw1
       // Clears the owner's reference first, so nothing reaches this dialog while it closes and is
       // disposed.
       AGlobals.Anw1.A1Dialog = null;
+      // However the dialog closes, the next opening takes fresh Cancel snapshots.
+      AGlobals.Anw1Dialog_Init = false;
     }
 
     protected void ANW1_DIALOG_FormClosed(object dialog, FormClosedEventArgs e)
@@ -747,6 +749,9 @@ namespace Anw1
         AGlobals.Raumgrafik = AGlobals.Raumgrafik_Alt;
         AGlobals.Umgebungslichtwert = AGlobals.Umgebungslichtwert_Alt;
         AGlobals.Lichtsensor_aktiv = AGlobals.Lichtsensor_aktiv_Alt;
+        // A sensor switched on in this session is released again, as the check box does.
+        if (!AGlobals.Lichtsensor_aktiv)
+          BGlobals.BPrj.Lichtsensor_Exit();
 
         AGlobals.Raumfaktor = AGlobals.Raumfaktor_Alt;
         AGlobals.Formgroesse_aktiv = AGlobals.Formgroesse_aktiv_Alt;
