@@ -601,19 +601,19 @@ namespace MDIPrj
             # endregion
             #region // Spanisch
             HtSpracheMenueTexte[2,0,0] = "&Alemán";
-            HtSpracheMenueTexte[2,0,1] = "visões o ajuda-texto do arquivo '..._Deutsch.chm'";
+            HtSpracheMenueTexte[2,0,1] = "muestra el texto de ayuda del archivo '..._Deutsch.chm'";
             HtSpracheMenueTexte[2,1,0] = "&Inglés";
-            HtSpracheMenueTexte[2,1,1] = "visões o ajuda-texto do arquivo '..._English.chm'";
+            HtSpracheMenueTexte[2,1,1] = "muestra el texto de ayuda del archivo '..._English.chm'";
             HtSpracheMenueTexte[2,2,0] = "&Español";
-            HtSpracheMenueTexte[2,2,1] = "visões o ajuda-texto do arquivo '..._Spanish.chm'";
+            HtSpracheMenueTexte[2,2,1] = "muestra el texto de ayuda del archivo '..._Spanish.chm'";
             HtSpracheMenueTexte[2,3,0] = "&Portugués";
-            HtSpracheMenueTexte[2,3,1] = "visões o ajuda-texto do arquivo '..._Portuguese.chm'";
+            HtSpracheMenueTexte[2,3,1] = "muestra el texto de ayuda del archivo '..._Portuguese.chm'";
             HtSpracheMenueTexte[2,4,0] = "&Italiano";
-            HtSpracheMenueTexte[2,4,1] = "visões o ajuda-texto do arquivo '..._Italian.chm'";
+            HtSpracheMenueTexte[2,4,1] = "muestra el texto de ayuda del archivo '..._Italian.chm'";
             HtSpracheMenueTexte[2,5,0] = "&Francés";
-            HtSpracheMenueTexte[2,5,1] = "visões o ajuda-texto do arquivo '..._French.chm'";
+            HtSpracheMenueTexte[2,5,1] = "muestra el texto de ayuda del archivo '..._French.chm'";
             HtSpracheMenueTexte[2,6,0] = "&otro";
-            HtSpracheMenueTexte[2,6,1] = "visões o ajuda-texto do arquivo '..._other.chm'";
+            HtSpracheMenueTexte[2,6,1] = "muestra el texto de ayuda del archivo '..._other.chm'";
             #endregion
             #region // Portugiesisch
             // Portuguese entries of the help-text language menu, in the same order as the German
