@@ -97,10 +97,10 @@ namespace zenraTra
 			// message loop has started, so it removes and disposes itself first.
 			try
 			{
-				System.Windows.Forms.Timer zgroppMenue = (System.Windows.Forms.Timer)obj;
-				zgroppMenue.Stop();
-				zgroppMenue.Tick -= Programmschleife;
-				zgroppMenue.Dispose();
+				System.Windows.Forms.Timer Starttimer = (System.Windows.Forms.Timer)obj;
+				Starttimer.Stop();
+				Starttimer.Tick -= Programmschleife;
+				Starttimer.Dispose();
 			}
 			catch (Exception E) { Ausnahmeprotokollierung(E, true); }
 
@@ -549,7 +549,6 @@ namespace zenraTra
 					fs = new FileStream(FileFullName, FileMode.Create, FileAccess.Write);   // Schreiben
 			}
 			catch
-#region code
 			{
 				// If the file cannot be opened for reading (first start), the language is taken
 				// from the input language's English name by comparing only its first three
@@ -595,7 +594,6 @@ namespace zenraTra
 
 				return FileFullName;
 			}
-#endregion
 
 			BinaryReader br = null;
 			BinaryWriter bw = null;
@@ -1018,7 +1016,6 @@ namespace zenraTra
 		#region Overrides
 		protected override void OnLoad(EventArgs e)
 		{
-#region BasisProjekt
 			try
 			{
 				InitializeComponent();
@@ -1057,7 +1054,6 @@ namespace zenraTra
 
 				ComponentResourceManager resources = new(typeof(BASISPROJEKT));
 				Icon = resources.GetObject("Basis1") as Icon;
-#endregion
 			}
 			catch (Exception E) { Ausnahmeprotokollierung(E, true); }
 
@@ -1083,12 +1079,12 @@ namespace zenraTra
 
 				// With Interval 1 the tick fires as soon as the message loop runs, so
 				// Programmschleife runs after OnLoad has returned.
-				System.Windows.Forms.Timer ztimer = new()
+				System.Windows.Forms.Timer Starttimer = new()
 				{
 					Interval = 1
 				};
-				ztimer.Tick += Programmschleife;
-				ztimer.Start();
+				Starttimer.Tick += Programmschleife;
+				Starttimer.Start();
 			}
 			catch (Exception E) { Ausnahmeprotokollierung(E, true); }
 		}
@@ -1156,7 +1152,7 @@ namespace zenraTra
 			Point Schrittweite = Point.Empty;
 			// Arrow keys move the scroll bar when it is visible. Otherwise they move the mouse
 			// pointer by 20 px, or 5 px with Ctrl.
-			int shrittweite = e.Control ? 5 : 20;
+			int Zeigerschritt = e.Control ? 5 : 20;
 
 			Schrittweite.X = e.Control ? BGlobals.HSProps.SmallChange : BGlobals.HSProps.LargeChange;
 			Schrittweite.Y = e.Control ? BGlobals.VSProps.SmallChange : BGlobals.VSProps.LargeChange;
@@ -1203,7 +1199,7 @@ namespace zenraTra
 						if (BGlobals.HSProps.Visible)
 							HsValue = Math.Min(BGlobals.HSProps.Maximum, (HsValue + Schrittweite.X));
 						else
-							newPoint.X += shrittweite;
+							newPoint.X += Zeigerschritt;
 						break;
 					}
 				case (Keys.Left):								// Kurser links
@@ -1212,7 +1208,7 @@ namespace zenraTra
 						if (BGlobals.HSProps.Visible)
 							HsValue = Math.Max(BGlobals.HSProps.Minimum, HsValue - Schrittweite.X);
 						else
-							newPoint.X -= shrittweite;
+							newPoint.X -= Zeigerschritt;
 						break;
 					}
 				case (Keys.Down):								// Kurser runter
@@ -1221,7 +1217,7 @@ namespace zenraTra
 						if (BGlobals.VSProps.Visible)
 							VsValue = Math.Min(BGlobals.VSProps.Maximum, VsValue + Schrittweite.Y);
 						else
-							newPoint.Y += shrittweite;
+							newPoint.Y += Zeigerschritt;
 						break;
 					}
 				case (Keys.Up):								// Kurser rauf
@@ -1230,7 +1226,7 @@ namespace zenraTra
 						if (BGlobals.VSProps.Visible)
 							VsValue = Math.Max(BGlobals.VSProps.Minimum, VsValue - Schrittweite.Y);
 						else
-							newPoint.Y -= shrittweite;
+							newPoint.Y -= Zeigerschritt;
 						break;
 					}
 				case (Keys.NumPad3):							// TasteT 3: Rechte untere Ecke
@@ -1529,7 +1525,7 @@ namespace zenraTra
 						// 800×600 in a 400×400 panel gives width 400 and height 400/1.333 = 300.
 						// If the height is still too large, the height is fixed and the width
 						// follows.
-						float rectangleQuotient = (float)ImageSize_Original.Width / (float)ImageSize_Original.Height;
+						float rectangleQuotient = (float)ImageSize_Original.Width / ImageSize_Original.Height;
 						ImageSize.Width = BGlobals.GDIPlusClientSize.Width;
 						ImageSize.Height = (int)(ImageSize.Width / rectangleQuotient);
 						if (ImageSize.Height > BGlobals.GDIPlusClientSize.Height)
@@ -1836,12 +1832,12 @@ namespace zenraTra
 						UEBERDIALOG UeberDialog = new UEBERDIALOG(BGlobals.User_Language);
 						UeberDialog.Owner = this;
 						UeberDialog.Text = Text;
-						Assembly asbly = Assembly.GetExecutingAssembly();
+						Assembly assembly = Assembly.GetExecutingAssembly();
 						// The pointer size gives the process bitness: 8 bytes gives 64.
 						int bit = IntPtr.Size * 8;
 
 						UeberDialog.Ueber_TextBox.Text = BASIS_TEXTE.BasisTexte[BGlobals.User_Language - 1, 1] + Environment.NewLine +
-						Environment.NewLine + asbly.GetName().ToString() + Environment.NewLine + Environment.NewLine +
+						Environment.NewLine + assembly.GetName().ToString() + Environment.NewLine + Environment.NewLine +
 						"CLR " + Environment.Version.ToString() + Environment.NewLine +
 						Environment.OSVersion.ToString() + Environment.NewLine + ".Net-Platform: " + bit.ToString() + " Bit" + Environment.NewLine;
 						_ = UeberDialog.ShowDialog();
@@ -2339,7 +2335,6 @@ namespace zenraTra
 				return false;
 			try
 			{
-				_ = Path.GetExtension(MMDateiName);
 				Bitmap Bild = new Bitmap(MMDateiName);			// Datei einlesen
 				Bild.Dispose();									// Datei wieder freigeben
 				return true;
@@ -2488,7 +2483,7 @@ namespace zenraTra
 					Neue_Lichtstaerke = true;
 				}
 			}
-			catch (Exception E) { BGlobals.BPrj.Ausnahmeprotokollierung(E, true); }
+			catch (Exception E) { Ausnahmeprotokollierung(E, true); }
 		}
 		public virtual void Lichtsensor_Exit()
 		{
