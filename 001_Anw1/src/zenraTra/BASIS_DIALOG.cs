@@ -536,15 +536,15 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
 
   protected override void OnLoad(EventArgs e)
   {   
-    short df, hse;
+    short userlang, helplang;
 
     // Anzeigesprache und Hilfesprache müssen kompatibel sein 
-    df = (short)(BGlobals.User_Language - 1);
-    hse = (short)(BGlobals.Help_Language - 1);
+    userlang = (short)(BGlobals.User_Language - 1);
+    helplang = (short)(BGlobals.Help_Language - 1);
     // Languages are stored 1-based, so subtracting 1 gives the first index into the text tables,
     // e.g. User_Language 2 gives row 1. Help language 7 ("other") becomes 6, which is past the
     // last table row 5, so help strings then fall back to the display language row.
-    if (hse > 5) hse = df; 
+    if (helplang > 5) helplang = userlang; 
 
     // Icon vom Elternfenster holen
     Icon = Owner.Icon;
@@ -558,125 +558,125 @@ private System.Windows.Forms.RadioButton RB_HTS_other;
     DialogHilfe = new HelpProvider();
 
     // Texte in der richtigen Sprache bestimmen == BISHER BESTIMMT DIE ANZEIGESPRACHE
-    Text = BDTexte.Dialogtexte[df,0];
+    Text = BDTexte.Dialogtexte[userlang,0];
     // The text tables are indexed [language row, entry] or [language row, control, kind]. Kind 0
-    // is the label, 1 the tooltip and 2 the F1 help string. Only help strings use hse.
-    tabPage1.Text = BDTexte.Dialogtexte[df,1];
-    tabPage2.Text = BDTexte.Dialogtexte[df,2];
-    tabPage3.Text = BDTexte.Dialogtexte[df,3];
+    // is the label, 1 the tooltip and 2 the F1 help string. Only help strings use helplang.
+    tabPage1.Text = BDTexte.Dialogtexte[userlang,1];
+    tabPage2.Text = BDTexte.Dialogtexte[userlang,2];
+    tabPage3.Text = BDTexte.Dialogtexte[userlang,3];
 
     // Bedienelemente und ToolTip
     //............................................................................. 
-    OK.Text = BDTexte.Basistexte[df,0,0];
-    DialogToolTip.SetToolTip(OK,BDTexte.Basistexte[df,0,1]);
+    OK.Text = BDTexte.Basistexte[userlang,0,0];
+    DialogToolTip.SetToolTip(OK,BDTexte.Basistexte[userlang,0,1]);
 
-    Abbrechen.Text = BDTexte.Basistexte[df,1,0];
-    DialogToolTip.SetToolTip(Abbrechen,BDTexte.Basistexte[df,1,1]);
+    Abbrechen.Text = BDTexte.Basistexte[userlang,1,0];
+    DialogToolTip.SetToolTip(Abbrechen,BDTexte.Basistexte[userlang,1,1]);
 
-    HilfeButton.Text = BASIS_MENUE_TEXTE.HauptMenueTexte[df,2,0];
+    HilfeButton.Text = BASIS_MENUE_TEXTE.HauptMenueTexte[userlang,2,0];
     
     //............................................................................. 
-    checkBoxHauptMenue.Text = BDTexte.Seite_1_Texte[df,0,0];
-    DialogToolTip.SetToolTip(checkBoxHauptMenue,BDTexte.Seite_1_Texte[df,0,1]);
+    checkBoxHauptMenue.Text = BDTexte.Seite_1_Texte[userlang,0,0];
+    DialogToolTip.SetToolTip(checkBoxHauptMenue,BDTexte.Seite_1_Texte[userlang,0,1]);
 
-    checkBoxStatusBar.Text = BDTexte.Seite_1_Texte[df,1,0];
-    DialogToolTip.SetToolTip(checkBoxStatusBar,BDTexte.Seite_1_Texte[df,1,1]);
+    checkBoxStatusBar.Text = BDTexte.Seite_1_Texte[userlang,1,0];
+    DialogToolTip.SetToolTip(checkBoxStatusBar,BDTexte.Seite_1_Texte[userlang,1,1]);
 
-    OpacityGroupBox.Text = BDTexte.Seite_1_Texte[df,2,0];
-    DialogHilfe.SetHelpString(OpacityGroupBox,BDTexte.Seite_1_Texte[hse,2,2]);
-    DialogToolTip.SetToolTip(OpacityNumericUpDown,BDTexte.Seite_1_Texte[df,2,1]);
+    OpacityGroupBox.Text = BDTexte.Seite_1_Texte[userlang,2,0];
+    DialogHilfe.SetHelpString(OpacityGroupBox,BDTexte.Seite_1_Texte[helplang,2,2]);
+    DialogToolTip.SetToolTip(OpacityNumericUpDown,BDTexte.Seite_1_Texte[userlang,2,1]);
 
-    HgrTransparentCheckBox.Text = BDTexte.Seite_1_Texte[df,3,0];
-    DialogToolTip.SetToolTip(HgrTransparentCheckBox,BDTexte.Seite_1_Texte[df,3,1]);
+    HgrTransparentCheckBox.Text = BDTexte.Seite_1_Texte[userlang,3,0];
+    DialogToolTip.SetToolTip(HgrTransparentCheckBox,BDTexte.Seite_1_Texte[userlang,3,1]);
     //............................................................................. 
-    checkBoxAusnahmemeldung.Text = BDTexte.Seite_1_Texte[df,4,0];
-    DialogToolTip.SetToolTip(checkBoxAusnahmemeldung,BDTexte.Seite_1_Texte[df,4,1]);
-    DialogHilfe.SetHelpString(checkBoxAusnahmemeldung,BDTexte.Seite_1_Texte[hse,4,2]);
+    checkBoxAusnahmemeldung.Text = BDTexte.Seite_1_Texte[userlang,4,0];
+    DialogToolTip.SetToolTip(checkBoxAusnahmemeldung,BDTexte.Seite_1_Texte[userlang,4,1]);
+    DialogHilfe.SetHelpString(checkBoxAusnahmemeldung,BDTexte.Seite_1_Texte[helplang,4,2]);
 
-    InfoButton.Text = BDTexte.Seite_1_Texte[df,5,0];
-    DialogToolTip.SetToolTip(InfoButton,BDTexte.Seite_1_Texte[df,5,1]);
+    InfoButton.Text = BDTexte.Seite_1_Texte[userlang,5,0];
+    DialogToolTip.SetToolTip(InfoButton,BDTexte.Seite_1_Texte[userlang,5,1]);
     //............................................................................. 
-    GrafikQualitaetGroupBox.Text = BDTexte.Seite_2_Texte[df,0,0];
-    DialogToolTip.SetToolTip(GrafikQualitaetGroupBox,BDTexte.Seite_2_Texte[df,0,1]);
+    GrafikQualitaetGroupBox.Text = BDTexte.Seite_2_Texte[userlang,0,0];
+    DialogToolTip.SetToolTip(GrafikQualitaetGroupBox,BDTexte.Seite_2_Texte[userlang,0,1]);
 
-    PixelOffsetGroupBox.Text = BDTexte.Seite_2_Texte[df,1,0];
-    DialogToolTip.SetToolTip(PixelOffsetGroupBox,BDTexte.Seite_2_Texte[df,1,1]);
+    PixelOffsetGroupBox.Text = BDTexte.Seite_2_Texte[userlang,1,0];
+    DialogToolTip.SetToolTip(PixelOffsetGroupBox,BDTexte.Seite_2_Texte[userlang,1,1]);
 
-    AntiAliasRadioButton.Text = BDTexte.Seite_2_Texte[df,2,0];
-    DialogToolTip.SetToolTip(AntiAliasRadioButton,BDTexte.Seite_2_Texte[df,2,1]);
+    AntiAliasRadioButton.Text = BDTexte.Seite_2_Texte[userlang,2,0];
+    DialogToolTip.SetToolTip(AntiAliasRadioButton,BDTexte.Seite_2_Texte[userlang,2,1]);
 
-    QualitaethochRadioButton.Text = BDTexte.Seite_2_Texte[df,3,0];
-    DialogToolTip.SetToolTip(QualitaethochRadioButton,BDTexte.Seite_2_Texte[df,3,1]);
+    QualitaethochRadioButton.Text = BDTexte.Seite_2_Texte[userlang,3,0];
+    DialogToolTip.SetToolTip(QualitaethochRadioButton,BDTexte.Seite_2_Texte[userlang,3,1]);
 
-    QualitaetschnellRadioButton.Text = BDTexte.Seite_2_Texte[df,4,0];
-    DialogToolTip.SetToolTip(QualitaetschnellRadioButton,BDTexte.Seite_2_Texte[df,4,1]);
+    QualitaetschnellRadioButton.Text = BDTexte.Seite_2_Texte[userlang,4,0];
+    DialogToolTip.SetToolTip(QualitaetschnellRadioButton,BDTexte.Seite_2_Texte[userlang,4,1]);
 
-    KeinAntiAliasRadioButton.Text = BDTexte.Seite_2_Texte[df,5,0];
-    DialogToolTip.SetToolTip(KeinAntiAliasRadioButton,BDTexte.Seite_2_Texte[df,5,1]);
+    KeinAntiAliasRadioButton.Text = BDTexte.Seite_2_Texte[userlang,5,0];
+    DialogToolTip.SetToolTip(KeinAntiAliasRadioButton,BDTexte.Seite_2_Texte[userlang,5,1]);
 
-    POhalbRadioButton.Text = BDTexte.Seite_2_Texte[df,6,0];
-    DialogToolTip.SetToolTip(POhalbRadioButton,BDTexte.Seite_2_Texte[df,6,1]);
+    POhalbRadioButton.Text = BDTexte.Seite_2_Texte[userlang,6,0];
+    DialogToolTip.SetToolTip(POhalbRadioButton,BDTexte.Seite_2_Texte[userlang,6,1]);
 
-    POhochRadioButton.Text = BDTexte.Seite_2_Texte[df,7,0];
-    DialogToolTip.SetToolTip(POhochRadioButton,BDTexte.Seite_2_Texte[df,7,1]);
+    POhochRadioButton.Text = BDTexte.Seite_2_Texte[userlang,7,0];
+    DialogToolTip.SetToolTip(POhochRadioButton,BDTexte.Seite_2_Texte[userlang,7,1]);
 
-    POschnellRadioButton.Text = BDTexte.Seite_2_Texte[df,8,0];
-    DialogToolTip.SetToolTip(POschnellRadioButton,BDTexte.Seite_2_Texte[df,8,1]);
+    POschnellRadioButton.Text = BDTexte.Seite_2_Texte[userlang,8,0];
+    DialogToolTip.SetToolTip(POschnellRadioButton,BDTexte.Seite_2_Texte[userlang,8,1]);
 
-    POkeinRadioButton.Text = BDTexte.Seite_2_Texte[df,9,0];
-    DialogToolTip.SetToolTip(POkeinRadioButton,BDTexte.Seite_2_Texte[df,9,1]);
+    POkeinRadioButton.Text = BDTexte.Seite_2_Texte[userlang,9,0];
+    DialogToolTip.SetToolTip(POkeinRadioButton,BDTexte.Seite_2_Texte[userlang,9,1]);
     //.............................................................................
-    Bedienersprache_groupBox.Text = BDTexte.Seite_3_Texte[df,0,0];
-    DialogToolTip.SetToolTip(Bedienersprache_groupBox,BDTexte.Seite_3_Texte[df,0,1]);
+    Bedienersprache_groupBox.Text = BDTexte.Seite_3_Texte[userlang,0,0];
+    DialogToolTip.SetToolTip(Bedienersprache_groupBox,BDTexte.Seite_3_Texte[userlang,0,1]);
 
-    Hilfetextsprache_groupBox.Text = BDTexte.Seite_3_Texte[df,1,0];
-    DialogToolTip.SetToolTip(Hilfetextsprache_groupBox,BDTexte.Seite_3_Texte[df,1,1]);
+    Hilfetextsprache_groupBox.Text = BDTexte.Seite_3_Texte[userlang,1,0];
+    DialogToolTip.SetToolTip(Hilfetextsprache_groupBox,BDTexte.Seite_3_Texte[userlang,1,1]);
 
-    RB_BDS_Deutsch.Text = BDTexte.Seite_3_Texte[df,2,0];
-    DialogToolTip.SetToolTip(RB_BDS_Deutsch,BDTexte.Seite_3_Texte[df,2,1]);
+    RB_BDS_Deutsch.Text = BDTexte.Seite_3_Texte[userlang,2,0];
+    DialogToolTip.SetToolTip(RB_BDS_Deutsch,BDTexte.Seite_3_Texte[userlang,2,1]);
 
-    RB_BDS_English.Text = BDTexte.Seite_3_Texte[df,3,0];
-    DialogToolTip.SetToolTip(RB_BDS_English,BDTexte.Seite_3_Texte[df,3,1]);
+    RB_BDS_English.Text = BDTexte.Seite_3_Texte[userlang,3,0];
+    DialogToolTip.SetToolTip(RB_BDS_English,BDTexte.Seite_3_Texte[userlang,3,1]);
 
-    RB_BDS_Spanish.Text = BDTexte.Seite_3_Texte[df,4,0];
-    DialogToolTip.SetToolTip(RB_BDS_Spanish,BDTexte.Seite_3_Texte[df,4,1]);
+    RB_BDS_Spanish.Text = BDTexte.Seite_3_Texte[userlang,4,0];
+    DialogToolTip.SetToolTip(RB_BDS_Spanish,BDTexte.Seite_3_Texte[userlang,4,1]);
 
-    RB_BDS_Portuguese.Text = BDTexte.Seite_3_Texte[df,5,0];
-    DialogToolTip.SetToolTip(RB_BDS_Portuguese,BDTexte.Seite_3_Texte[df,5,1]);
+    RB_BDS_Portuguese.Text = BDTexte.Seite_3_Texte[userlang,5,0];
+    DialogToolTip.SetToolTip(RB_BDS_Portuguese,BDTexte.Seite_3_Texte[userlang,5,1]);
 
-    RB_BDS_Italian.Text = BDTexte.Seite_3_Texte[df,6,0];
-    DialogToolTip.SetToolTip(RB_BDS_Italian,BDTexte.Seite_3_Texte[df,6,1]);
+    RB_BDS_Italian.Text = BDTexte.Seite_3_Texte[userlang,6,0];
+    DialogToolTip.SetToolTip(RB_BDS_Italian,BDTexte.Seite_3_Texte[userlang,6,1]);
 
-    RB_BDS_French.Text = BDTexte.Seite_3_Texte[df,7,0];
-    DialogToolTip.SetToolTip(RB_BDS_French,BDTexte.Seite_3_Texte[df,7,1]);
+    RB_BDS_French.Text = BDTexte.Seite_3_Texte[userlang,7,0];
+    DialogToolTip.SetToolTip(RB_BDS_French,BDTexte.Seite_3_Texte[userlang,7,1]);
 
-    RB_HTS_Deutsch.Text = BDTexte.Seite_3_Texte[df,8,0];
-    DialogToolTip.SetToolTip(RB_HTS_Deutsch,BDTexte.Seite_3_Texte[df,8,1]);
-    DialogHilfe.SetHelpString(RB_HTS_Deutsch,BDTexte.Seite_3_Texte[hse,8,2]);
+    RB_HTS_Deutsch.Text = BDTexte.Seite_3_Texte[userlang,8,0];
+    DialogToolTip.SetToolTip(RB_HTS_Deutsch,BDTexte.Seite_3_Texte[userlang,8,1]);
+    DialogHilfe.SetHelpString(RB_HTS_Deutsch,BDTexte.Seite_3_Texte[helplang,8,2]);
 
-    RB_HTS_English.Text = BDTexte.Seite_3_Texte[df,9,0];
-    DialogToolTip.SetToolTip(RB_HTS_English,BDTexte.Seite_3_Texte[df,9,1]);
-    DialogHilfe.SetHelpString(RB_HTS_English,BDTexte.Seite_3_Texte[hse,9,2]);
+    RB_HTS_English.Text = BDTexte.Seite_3_Texte[userlang,9,0];
+    DialogToolTip.SetToolTip(RB_HTS_English,BDTexte.Seite_3_Texte[userlang,9,1]);
+    DialogHilfe.SetHelpString(RB_HTS_English,BDTexte.Seite_3_Texte[helplang,9,2]);
 
-    RB_HTS_Spanish.Text = BDTexte.Seite_3_Texte[df,10,0];
-    DialogToolTip.SetToolTip(RB_HTS_Spanish,BDTexte.Seite_3_Texte[df,10,1]);
-    DialogHilfe.SetHelpString(RB_HTS_Spanish,BDTexte.Seite_3_Texte[hse,10,2]);
+    RB_HTS_Spanish.Text = BDTexte.Seite_3_Texte[userlang,10,0];
+    DialogToolTip.SetToolTip(RB_HTS_Spanish,BDTexte.Seite_3_Texte[userlang,10,1]);
+    DialogHilfe.SetHelpString(RB_HTS_Spanish,BDTexte.Seite_3_Texte[helplang,10,2]);
 
-    RB_HTS_Portuguese.Text = BDTexte.Seite_3_Texte[df,11,0];
-    DialogToolTip.SetToolTip(RB_HTS_Portuguese,BDTexte.Seite_3_Texte[df,11,1]);
-    DialogHilfe.SetHelpString(RB_HTS_Portuguese,BDTexte.Seite_3_Texte[hse,11,2]);
+    RB_HTS_Portuguese.Text = BDTexte.Seite_3_Texte[userlang,11,0];
+    DialogToolTip.SetToolTip(RB_HTS_Portuguese,BDTexte.Seite_3_Texte[userlang,11,1]);
+    DialogHilfe.SetHelpString(RB_HTS_Portuguese,BDTexte.Seite_3_Texte[helplang,11,2]);
 
-    RB_HTS_Italian.Text = BDTexte.Seite_3_Texte[df,12,0];
-    DialogToolTip.SetToolTip(RB_HTS_Italian,BDTexte.Seite_3_Texte[df,12,1]);
-    DialogHilfe.SetHelpString(RB_HTS_Italian,BDTexte.Seite_3_Texte[hse,12,2]);
+    RB_HTS_Italian.Text = BDTexte.Seite_3_Texte[userlang,12,0];
+    DialogToolTip.SetToolTip(RB_HTS_Italian,BDTexte.Seite_3_Texte[userlang,12,1]);
+    DialogHilfe.SetHelpString(RB_HTS_Italian,BDTexte.Seite_3_Texte[helplang,12,2]);
 
-    RB_HTS_French.Text = BDTexte.Seite_3_Texte[df,13,0];
-    DialogToolTip.SetToolTip(RB_HTS_French,BDTexte.Seite_3_Texte[df,13,1]);
-    DialogHilfe.SetHelpString(RB_HTS_French,BDTexte.Seite_3_Texte[hse,13,2]);
+    RB_HTS_French.Text = BDTexte.Seite_3_Texte[userlang,13,0];
+    DialogToolTip.SetToolTip(RB_HTS_French,BDTexte.Seite_3_Texte[userlang,13,1]);
+    DialogHilfe.SetHelpString(RB_HTS_French,BDTexte.Seite_3_Texte[helplang,13,2]);
 
-    RB_HTS_other.Text = BDTexte.Seite_3_Texte[df,14,0];
-    DialogToolTip.SetToolTip(RB_HTS_other,BDTexte.Seite_3_Texte[df,14,1]);
-    DialogHilfe.SetHelpString(RB_HTS_other,BDTexte.Seite_3_Texte[hse,14,2]);
+    RB_HTS_other.Text = BDTexte.Seite_3_Texte[userlang,14,0];
+    DialogToolTip.SetToolTip(RB_HTS_other,BDTexte.Seite_3_Texte[userlang,14,1]);
+    DialogHilfe.SetHelpString(RB_HTS_other,BDTexte.Seite_3_Texte[helplang,14,2]);
 
     // Dialogseite einstellen
     tabControl1.SelectedIndex = BGlobals.DialogSeite;
@@ -786,14 +786,14 @@ private void BASIS_DIALOG_HelpRequested(object sender, HelpEventArgs hea)
 {Control ctrl = null;
 Control child;
 string inhalt;
-short df, hse;
+short userlang, helplang;
 
   // Anzeigesprache und Hilfesprache müssen kompatibel sein 
-  df = (short)(BGlobals.User_Language - 1);
-  hse = (short)(BGlobals.Help_Language - 1);
+  userlang = (short)(BGlobals.User_Language - 1);
+  helplang = (short)(BGlobals.Help_Language - 1);
   // Same mapping as in OnLoad: Help_Language 7 would give row 6, beyond the six text rows, so the
   // display language row is used instead. Both places must stay in step with the table size.
-  if (hse > 5) hse = df; 
+  if (helplang > 5) helplang = userlang; 
 
 TabPage tabPage = tabControl1.SelectedTab;
 Point pos = tabPage.PointToClient(Control.MousePosition);
@@ -835,16 +835,16 @@ Point pos = tabPage.PointToClient(Control.MousePosition);
     // and then the generic text is shown.
     inhalt = DialogHilfe.GetHelpString(ctrl ?? tabPage);
     if (!string.IsNullOrEmpty(inhalt))
-      MessageBox.Show(inhalt,BASIS_TEXTE.BasisTexte[hse,0],MessageBoxButtons.OK,MessageBoxIcon.Information);
+      MessageBox.Show(inhalt,BASIS_TEXTE.BasisTexte[helplang,0],MessageBoxButtons.OK,MessageBoxIcon.Information);
     else
-      MessageBox.Show(BDTexte.Dialogtexte[hse,4],BASIS_TEXTE.BasisTexte[hse,0],MessageBoxButtons.OK,MessageBoxIcon.Information);
+      MessageBox.Show(BDTexte.Dialogtexte[helplang,4],BASIS_TEXTE.BasisTexte[helplang,0],MessageBoxButtons.OK,MessageBoxIcon.Information);
   }
   catch
   {
     // On failure the generic text is registered on the tab page instead of being shown, so a later
     // request over empty tab area can find it.
     if (ctrl != null)
-      DialogHilfe.SetHelpString(tabPage,BDTexte.Dialogtexte[hse,4]);
+      DialogHilfe.SetHelpString(tabPage,BDTexte.Dialogtexte[helplang,4]);
   }
 
   // Marks the request as handled so Windows Forms does not also raise its own default help for the
@@ -880,7 +880,7 @@ Point pos = tabPage.PointToClient(Control.MousePosition);
 
     // Remembering the tab makes the next opening of the dialog start on the same page, through
     // OnLoad.
-    BGlobals.DialogSeite = (short)(tabControl1.SelectedIndex);
+    BGlobals.DialogSeite = tabControl1.SelectedIndex;
 
     // Anzeige Hauptmenü
     if (checkBoxHauptMenue.Checked)
@@ -900,7 +900,7 @@ Point pos = tabPage.PointToClient(Control.MousePosition);
     BGlobals.Ausnahmemeldung =checkBoxAusnahmemeldung.Checked;
 
     // Durchsichtigkeit und transparenter Hintergrund
-    BGlobals.BPrj.Opacity = (double)(decimal)OpacityNumericUpDown.Value/100;
+    BGlobals.BPrj.Opacity = (double)OpacityNumericUpDown.Value/100;
     
     // Transparency is keyed on the current back colour, which matches the test in OnLoad. Changing
     // BackColor later would break that round trip. The key is only reset when one is set.
