@@ -379,18 +379,18 @@ namespace Anw1
 				//Zusatzmenues im Kontextmenue: Aktionsmenue erweitern;
 				EventHandler KontextMenueOnClick	= new EventHandler(this.KontextMenueOnClick);
 				EventHandler KontextMenueOnSelect	= new EventHandler(this.KontextMenueOnSelect);
-				ToolStripMenuItem[] BHKMenueAllgemainItems = new ToolStripMenuItem [ANW1_MENUE_TEXTE.KontextMenueTexte.GetLength(1)];
+				ToolStripMenuItem[] Anw1KontextMenueItems = new ToolStripMenuItem [ANW1_MENUE_TEXTE.KontextMenueTexte.GetLength(1)];
 				for(int i=0; i < ANW1_MENUE_TEXTE.KontextMenueTexte.GetLength(1); ++i)
 				{
-					BHKMenueAllgemainItems[i]	= new ToolStripMenuItem(ANW1_MENUE_TEXTE.KontextMenueTexte[m,i,0]);
-					BHKMenueAllgemainItems[i].Click	+= KontextMenueOnClick;
-					BHKMenueAllgemainItems[i].MouseHover += KontextMenueOnSelect;
+					Anw1KontextMenueItems[i]	= new ToolStripMenuItem(ANW1_MENUE_TEXTE.KontextMenueTexte[m,i,0]);
+					Anw1KontextMenueItems[i].Click	+= KontextMenueOnClick;
+					Anw1KontextMenueItems[i].MouseHover += KontextMenueOnSelect;
 
 					// Offset by the base context items so KontextMenueOnClick can tell own items
 					// from base items.
-					BHKMenueAllgemainItems[i].ImageIndex = BGlobals.KontextMenueItems.GetLength(0) + i;
+					Anw1KontextMenueItems[i].ImageIndex = BGlobals.KontextMenueItems.GetLength(0) + i;
 				}
-				BGlobals.BasisKontextMenue.Items.AddRange(BHKMenueAllgemainItems);
+				BGlobals.BasisKontextMenue.Items.AddRange(Anw1KontextMenueItems);
 			
 				/* Allgemeine Trenner einfügen*/
 				BasisKontextMenue.Items.Insert(1, new ToolStripSeparator());
@@ -412,7 +412,7 @@ namespace Anw1
 				Anw1RaumgrafikMenueItems[AGlobals.Raumgrafik].CheckState = CheckState.Indeterminate;
 				AGlobals.RaumgrafikKontextMenueItems = Anw1RaumgrafikMenueItems;
 
-				BHKMenueAllgemainItems[0].DropDownItems.AddRange(Anw1RaumgrafikMenueItems);
+				Anw1KontextMenueItems[0].DropDownItems.AddRange(Anw1RaumgrafikMenueItems);
 			}
 			catch (Exception Ex)
 			{

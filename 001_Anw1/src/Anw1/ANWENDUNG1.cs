@@ -80,7 +80,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 	#endregion internes Windows-Formatierungscode
 
-	#region manuquell erstellter Code
+	#region manuell erstellter Code
 
 	/// <summary>
 	/// INT-Datei initialisieren
@@ -89,7 +89,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	/// <param name="FileName">[Datei zum Lesen/Schreiben]</param>
 	/// <returns>initialisierter Name der INI-Datei</returns>
 	public override string Programm_Init(int Aktion, string FileName) {
-		bool Lesequellcode = true;
+		bool Fuellwert = true;
 
 		string ProgrammEinstellungenINI;
 		// Any file name other than the own settings file is replaced by it, so this class's fields
@@ -128,14 +128,14 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				AGlobals.Raumfaktor.X = br.ReadInt32();
 				// Depth factors are capped at 25 but not raised to at least 1; Programm passes
 				// Raumfaktor.Z to Random.Next, which throws for a negative value.
-				if(AGlobals.Raumfaktor.X > 25)
-					AGlobals.Raumfaktor.X = 25;
+				if(AGlobals.Raumfaktor.X > ANW1_GLOBALS.RAUMFAKTORMAX)
+					AGlobals.Raumfaktor.X = ANW1_GLOBALS.RAUMFAKTORMAX;
 				AGlobals.Raumfaktor.Y = br.ReadInt32();
-				if(AGlobals.Raumfaktor.Y > 25)
-					AGlobals.Raumfaktor.Y = 25;
+				if(AGlobals.Raumfaktor.Y > ANW1_GLOBALS.RAUMFAKTORMAX)
+					AGlobals.Raumfaktor.Y = ANW1_GLOBALS.RAUMFAKTORMAX;
 				AGlobals.Raumfaktor.Z = br.ReadInt32();
-				if(AGlobals.Raumfaktor.Z > 25)
-					AGlobals.Raumfaktor.Z = 25;
+				if(AGlobals.Raumfaktor.Z > ANW1_GLOBALS.RAUMFAKTORMAX)
+					AGlobals.Raumfaktor.Z = ANW1_GLOBALS.RAUMFAKTORMAX;
 				AGlobals.HatchStyle = br.ReadInt32();
 				AGlobals.Soll_Wartezeit = br.ReadInt32();
 				if(AGlobals.Soll_Wartezeit < 0)
@@ -146,7 +146,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				// value read is discarded, and a file shorter than 300 bytes makes ReadBoolean
 				// throw, which lands in the catch and shows the open-failed message.
 				while(fs.Position < 300) {
-					Lesequellcode = br.ReadBoolean();
+					Fuellwert = br.ReadBoolean();
 				}
 			} else if(Aktion == 2) {
 				bw = new BinaryWriter(fs);
@@ -160,7 +160,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				// later still fit inside a fixed-size block that the read branch skips in the same
 				// way.
 				while(fs.Position < 300) {
-					bw.Write(Lesequellcode);
+					bw.Write(Fuellwert);
 				}
 			}
 		} catch {
@@ -196,7 +196,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 			//die für alle folgenden Grafiken verwendet werden
 
 			Punkt1.Z = BGlobals.rand.Next(AGlobals.Raumfaktor.Z) + 1;
-			//in Verbindung mit dem Faktor 0.6f sorgt diese Verarbeitung dafür, dass
+			//in Verbindung mit dem Faktor GRAFIKFAKTOR (0.6f) sorgt diese Verarbeitung dafür, dass
 			//beide Grafiken in der Mitte des Formulars die selbe Größe haben unabhängig
 			//von der Tiefenskalierung von 1 bis 25.
 			//Im Verhältnis dazu wird die Größe der anderen drei Gafiken auf dem Formular,
@@ -207,14 +207,14 @@ public class ANWENDUNG1 : BASISPROJEKT {
 			// Divisor Z·0.6 + 1 shrinks the field as depth grows and keeps it centred: with Z = 1
 			// and a height of 400 the field is 400 / 1.6 = 250, and with Z = 25 it is 400 / 16 =
 			// 25.
-			Feld1Rechteck.Height = (int)(AGlobals.SpielfeldRect.Height / ((Punkt1.Z * 0.6f) + 1));
+			Feld1Rechteck.Height = (int)(AGlobals.SpielfeldRect.Height / ((Punkt1.Z * EVENT_PROCS.GRAFIKFAKTOR) + 1));
 			Feld1Rechteck.Y = AGlobals.SpielfeldRect.Top + (AGlobals.SpielfeldRect.Height / 2) - (Feld1Rechteck.Height / 2);
-			Feld1Rechteck.Width = (int)(AGlobals.SpielfeldRect.Width / ((Punkt1.Z * 0.6f) + 1));
+			Feld1Rechteck.Width = (int)(AGlobals.SpielfeldRect.Width / ((Punkt1.Z * EVENT_PROCS.GRAFIKFAKTOR) + 1));
 			Feld1Rechteck.X = AGlobals.SpielfeldRect.Left + (AGlobals.SpielfeldRect.Width / 2) - (Feld1Rechteck.Width / 2);
 
-			Feld2Rechteck.Height = (int)(AGlobals.SpielfeldRect.Height / ((Punkt2.Z * 0.6f) + 1));
+			Feld2Rechteck.Height = (int)(AGlobals.SpielfeldRect.Height / ((Punkt2.Z * EVENT_PROCS.GRAFIKFAKTOR) + 1));
 			Feld2Rechteck.Y = AGlobals.SpielfeldRect.Top + (AGlobals.SpielfeldRect.Height / 2) - (Feld2Rechteck.Height / 2);
-			Feld2Rechteck.Width = (int)(AGlobals.SpielfeldRect.Width / ((Punkt2.Z * 0.6f) + 1));
+			Feld2Rechteck.Width = (int)(AGlobals.SpielfeldRect.Width / ((Punkt2.Z * EVENT_PROCS.GRAFIKFAKTOR) + 1));
 			Feld2Rechteck.X = AGlobals.SpielfeldRect.Left + (AGlobals.SpielfeldRect.Width / 2) - (Feld2Rechteck.Width / 2);
 
 			// The first corner is taken only from the upper left quarter of field 1, while the
@@ -235,11 +235,11 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 			// Festlegen des Stifttyps (Liniendicke und Farbe) und des Füllpinsels
 
-			Color zufarbe = Color.FromKnownColor((KnownColor)(BGlobals.rand.Next(168)));
+			Color Zufallsfarbe = Color.FromKnownColor((KnownColor)(BGlobals.rand.Next(168)));
 			// The pen width grows with the larger depth of the two corners, from 1 up to 25
 			// pixels.
-			LiniePen = new Pen(zufarbe, Math.Max(Punkt2.Z, Punkt1.Z));
-			FuellungsPinsel = new SolidBrush(zufarbe);
+			LiniePen = new Pen(Zufallsfarbe, Math.Max(Punkt2.Z, Punkt1.Z));
+			FuellungsPinsel = new SolidBrush(Zufallsfarbe);
 
 			//..zur Anzeige auf das Grafik-Formular und in die Bitmap zeichnen
 			switch(BGlobals.rand.Next(6)) {
@@ -326,7 +326,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 					index--;
 
 				//Hauptmenü mit Anwendungsmenuebefehlen erzeugen
-				((ToolStripMenuItem)BGlobals.HauptMenueItems[0])!.Text = "&" + ANW1_TEXTE.ProjektTexte[index, 0];
+				BGlobals.HauptMenueItems[0].Text = "&" + ANW1_TEXTE.ProjektTexte[index, 0];
 
 				EventHandler ProgrammMenueOnClickHandler = ProgrammMenueOnClick;
 				EventHandler MenuePunktAuswahlHandler = ProgrammMenueOnSelect;
@@ -337,7 +337,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				var ProgrammUntermenueItems = new ToolStripMenuItem[ANW1_MENUE_TEXTE.Anw1MenueTexte.GetLength(1)];
 
 				for(int i = 0; i < ANW1_MENUE_TEXTE.Anw1MenueTexte.GetLength(1); i++) {
-					ProgrammUntermenueItems![i] = new ToolStripMenuItem(ANW1_MENUE_TEXTE.Anw1MenueTexte[index, i, 0], null, ProgrammMenueOnClickHandler);
+					ProgrammUntermenueItems[i] = new ToolStripMenuItem(ANW1_MENUE_TEXTE.Anw1MenueTexte[index, i, 0], null, ProgrammMenueOnClickHandler);
 					ProgrammUntermenueItems[i].MouseHover += MenuePunktAuswahlHandler;
 					// Image indices of the new items continue after the base items; the click and
 					// hover handlers use them to tell base items from these items.
@@ -349,9 +349,9 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 				//neue Menüstruktur für das Anwendung-Menue in dem Haupt-Menüband anhängen
 				//unter dem Basis-Menüband / -Untermenu
-				((ToolStripDropDownItem)BGlobals.HauptMenueItems[0]).DropDownItems.AddRange(ProgrammUntermenueItems);
-				((ToolStripDropDownItem)BGlobals.HauptMenueItems[0]).DropDownItems.Insert(3, new ToolStripSeparator());
-				((ToolStripDropDownItem)BGlobals.HauptMenueItems[0]).DropDownItems.Insert(5, new ToolStripSeparator());
+				BGlobals.HauptMenueItems[0].DropDownItems.AddRange(ProgrammUntermenueItems);
+				BGlobals.HauptMenueItems[0].DropDownItems.Insert(3, new ToolStripSeparator());
+				BGlobals.HauptMenueItems[0].DropDownItems.Insert(5, new ToolStripSeparator());
 
 				//Hauptmenü erweitern, Untermenü Programm, weiteres Untermenu Raumgrafik-Optionen
 
@@ -449,7 +449,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 		}
 	}
 
-	#endregion manuquell erstellter Code
+	#endregion manuell erstellter Code
 
 	#region zusätzlicher manuell erstellter Code
 
@@ -494,7 +494,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 		if(BGlobals.Multimedia_Anzeige) {
 			base.MenuCompleteHandler(menue, e);
 		} else {
-			ToolStripItemCollection statusleiste = BGlobals.StBar!.Items;
+			ToolStripItemCollection statusleiste = BGlobals.StBar.Items;
 			statusleiste[0].Text = ANW1_TEXTE.ProjektTexte[BGlobals.User_Language - 1, 2];
 			statusleiste[0].ToolTipText = BASIS_TEXTE.BasisTexte[BGlobals.User_Language - 1, 3];
 		}
@@ -516,13 +516,13 @@ public class ANWENDUNG1 : BASISPROJEKT {
 
 			} else {
 
-				var PMenuItem = (ToolStripMenuItem)menue;
+				var MenueItem = (ToolStripMenuItem)menue;
 				// Image indices below the base item count belong to the base class; higher values
 				// are this class's own items.
-				if(PMenuItem.ImageIndex < BGlobals.ProgrammMenueItems!.Length) {
+				if(MenueItem.ImageIndex < BGlobals.ProgrammMenueItems.Length) {
 					base.ProgrammMenueOnClick(menue, e);
 				} else {
-					switch(PMenuItem.ImageIndex) {
+					switch(MenueItem.ImageIndex) {
 						// The dialog is created once and kept; later clicks only bring it to the
 						// front.
 						case 2: {
@@ -561,12 +561,12 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	/// <param name="menue">angesprochener Menüpunkt</param>
 	/// <param name="e">Daten da alter Methode</param>
 	protected override void ProgrammMenueOnSelect(object menue, EventArgs e) {
-		var pMenuItem = (ToolStripMenuItem)menue;
-		int ProgrammMenueItemsLength = BGlobals.ProgrammMenueItems!.Length;
-		if(pMenuItem.ImageIndex < ProgrammMenueItemsLength) {
+		var MenueItem = (ToolStripMenuItem)menue;
+		int ProgrammMenueItemsLength = BGlobals.ProgrammMenueItems.Length;
+		if(MenueItem.ImageIndex < ProgrammMenueItemsLength) {
 			base.ProgrammMenueOnSelect(menue, e);
 		} else {
-			BGlobals.StBar.Items[0].Text = ANW1_MENUE_TEXTE.Anw1MenueTexte[BGlobals.User_Language - 1, pMenuItem.ImageIndex - ProgrammMenueItemsLength, 1];
+			BGlobals.StBar.Items[0].Text = ANW1_MENUE_TEXTE.Anw1MenueTexte[BGlobals.User_Language - 1, MenueItem.ImageIndex - ProgrammMenueItemsLength, 1];
 		}
 	}
 
@@ -576,8 +576,8 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	/// <param name="menue">Raumgrafik</param>
 	/// <param name="e">Daten da alter Methode</param>
 	public void RaumgrafikMenueOnClick(object menue, EventArgs e) {
-		var RPMenuItem = (ToolStripMenuItem)menue;
-		AGlobals.Raumgrafik = RPMenuItem.ImageIndex;
+		var MenueItem = (ToolStripMenuItem)menue;
+		AGlobals.Raumgrafik = MenueItem.ImageIndex;
 		EProcs.Raumgrafik(true);
 		A1Dialog?.Grafik_Init(true, false);
 	}
@@ -588,8 +588,8 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	/// <param name="menue">angesprochener Raumgrafikpunkt</param>
 	/// <param name="e">Daten da alter Methode</param>
 	private void RaumgrafikMenueOnSelect(object menue, EventArgs e) {
-		var rMenuItem = (ToolStripMenuItem)menue;
-		BGlobals.StBar.Items[0].Text = ANW1_MENUE_TEXTE.RaumgrafikMenueTexte[BGlobals.User_Language - 1, rMenuItem.ImageIndex, 1];
+		var MenueItem = (ToolStripMenuItem)menue;
+		BGlobals.StBar.Items[0].Text = ANW1_MENUE_TEXTE.RaumgrafikMenueTexte[BGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 	}
 
 	/// <summary>
@@ -598,13 +598,13 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	/// <param name="menue"></param>
 	/// <param name="e"></param>
 	protected override void KontextMenueOnClick(object menue, EventArgs e) {
-		var KContextMenuItem = (ToolStripMenuItem)menue;
-		if(KContextMenuItem.ImageIndex < BGlobals.KontextMenueItems!.Length) {
+		var MenueItem = (ToolStripMenuItem)menue;
+		if(MenueItem.ImageIndex < BGlobals.KontextMenueItems.Length) {
 			base.KontextMenueOnClick(menue, e);
 		} else {
 			// Index 5 is the context item that opens the settings dialog, with the same
 			// one-instance rule as in the main menu.
-			if(KContextMenuItem.ImageIndex == 5) {
+			if(MenueItem.ImageIndex == 5) {
 				if(A1Dialog == null) {
 					A1Dialog = new ANW1_DIALOG(AGlobals, BGlobals);
 					A1Dialog.Owner = this;
@@ -622,12 +622,12 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	/// <param name="menue">angepeiltes Menü</param>
 	/// <param name="e">Daten da alter Methode</param>
 	protected override void KontextMenueOnSelect(object menue, EventArgs e) {
-		var kContextMenueItem = (ToolStripMenuItem)menue;
-		int KontextMenueItemsLength = BGlobals.KontextMenueItems!.Length;
-		if(kContextMenueItem.ImageIndex < KontextMenueItemsLength) {
+		var MenueItem = (ToolStripMenuItem)menue;
+		int KontextMenueItemsLength = BGlobals.KontextMenueItems.Length;
+		if(MenueItem.ImageIndex < KontextMenueItemsLength) {
 			base.KontextMenueOnSelect(menue, e);
 		} else {
-			BGlobals.StBar.Items[0].Text = ANW1_MENUE_TEXTE.KontextMenueTexte[BGlobals.User_Language - 1, kContextMenueItem.ImageIndex - KontextMenueItemsLength, 1];
+			BGlobals.StBar.Items[0].Text = ANW1_MENUE_TEXTE.KontextMenueTexte[BGlobals.User_Language - 1, MenueItem.ImageIndex - KontextMenueItemsLength, 1];
 		}
 	}
 
@@ -705,79 +705,79 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				break;
 			}
 			case 3: {
-				var ax = new ABOUTBOX();
-				ax.Text = ax.labelProductName!.Text = Text;
+				var Info = new ABOUTBOX();
+				Info.Text = Info.labelProductName.Text = Text;
 				var resources = new ComponentResourceManager(typeof(ANWENDUNG1));
-				ax.logoPictureBox!.Image = resources.GetObject("Palette-Logo") as Image;
-				ax.textBoxDescription!.Text = ("");
+				Info.logoPictureBox.Image = resources.GetObject("Palette-Logo") as Image;
+				Info.textBoxDescription.Text = "";
 
 				var WebLinkLabel = new LinkLabel
 				{
-					Parent = ax.textBoxDescription,
+					Parent = Info.textBoxDescription,
 					TextAlign = ContentAlignment.MiddleCenter,
 					Text = ANW1_TEXTE.ProjektTexte[BGlobals.User_Language - 1, 1],
 					Dock = DockStyle.Fill
 				};
 				WebLinkLabel.LinkClicked += WebLinkLabel_LinkClicked;
-				string testen = "www.devsite.example";
+				string Linktext = "www.devsite.example";
 				int start;
-				start = WebLinkLabel.Text.IndexOf(testen);
+				start = WebLinkLabel.Text.IndexOf(Linktext);
 				// The link start is put two characters before the found text.
 				start = start - 2;
-				WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example");
+				WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example");
 
 				switch(BGlobals.User_Language) {
 					case 1: {
-						testen = "Entwickler";
-						start = WebLinkLabel.Text.IndexOf(testen);
+						Linktext = "Entwickler";
+						start = WebLinkLabel.Text.IndexOf(Linktext);
 						start = start - 2;
-						WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example/Entwicklung.htm");
+						WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example/Entwicklung.htm");
 					}
 					break;
 					case 2: {
-						testen = "developers";
-						start = WebLinkLabel.Text.IndexOf(testen);
+						Linktext = "developers";
+						start = WebLinkLabel.Text.IndexOf(Linktext);
 						start = start - 2;
-						WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example/English/Development.htm");
+						WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example/English/Development.htm");
 					}
 					break;
 					case 3: {
-						testen = "diseñadores";
-						start = WebLinkLabel.Text.IndexOf(testen);
+						Linktext = "diseñadores";
+						start = WebLinkLabel.Text.IndexOf(Linktext);
 						start = start - 2;
-						WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example/Spanish/Development.htm");
+						WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example/Spanish/Development.htm");
 					}
 					break;
 					case 4: {
-						testen = "fomentador";
-						start = WebLinkLabel.Text.IndexOf(testen);
+						Linktext = "fomentador";
+						start = WebLinkLabel.Text.IndexOf(Linktext);
 						start = start - 2;
-						WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example/Portuguese/Development.htm");
+						WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example/Portuguese/Development.htm");
 					}
 					break;
 					case 5: {
-						testen = "sviluppatore";
-						start = WebLinkLabel.Text.IndexOf(testen);
+						Linktext = "sviluppatore";
+						start = WebLinkLabel.Text.IndexOf(Linktext);
 						start = start - 2;
-						WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example/Italian/Development.htm");
+						WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example/Italian/Development.htm");
 					}
 					break;
 					case 6: {
-						testen = "développeurs";
-						start = WebLinkLabel.Text.IndexOf(testen);
+						Linktext = "développeurs";
+						start = WebLinkLabel.Text.IndexOf(Linktext);
 						start = start - 2;
-						WebLinkLabel.Links.Add(start, testen.Length, "http://www.vendor-site.example/French/Development.htm");
+						WebLinkLabel.Links.Add(start, Linktext.Length, "http://www.vendor-site.example/French/Development.htm");
 					}
 					break;
 				}
 				//Schrift der Hilfe-Textfelder anpassen
 				using var hilfe_font = new System.Drawing.Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel);
 				WebLinkLabel.Font = hilfe_font;
-				ax.textBoxDescription.Font = hilfe_font;
+				Info.textBoxDescription.Font = hilfe_font;
 
-				ax.Owner = this;
-				_ = ax.ShowDialog();
-				ax.Dispose();
+				Info.Owner = this;
+				_ = Info.ShowDialog();
+				Info.Dispose();
 				WebLinkLabel.Dispose();
 			}
 			break;
@@ -785,7 +785,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 	}
 
 	private void WebLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs ea) {
-		var target = ea.Link!.LinkData as string;
+		var target = ea.Link.LinkData as string;
 		_ = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo { UseShellExecute = true, FileName = target });
 	}
 
@@ -821,10 +821,10 @@ public class ANWENDUNG1 : BASISPROJEKT {
 		if(e.Delta > 0) {
 			AGlobals.Raumfaktor.X += 1;
 			AGlobals.Raumfaktor.Y += 1;
-			if(AGlobals.Raumfaktor.X > 25)
-				AGlobals.Raumfaktor.X = 25;
-			if(AGlobals.Raumfaktor.Y > 25)
-				AGlobals.Raumfaktor.Y = 25;
+			if(AGlobals.Raumfaktor.X > ANW1_GLOBALS.RAUMFAKTORMAX)
+				AGlobals.Raumfaktor.X = ANW1_GLOBALS.RAUMFAKTORMAX;
+			if(AGlobals.Raumfaktor.Y > ANW1_GLOBALS.RAUMFAKTORMAX)
+				AGlobals.Raumfaktor.Y = ANW1_GLOBALS.RAUMFAKTORMAX;
 
 		} else {
 			AGlobals.Raumfaktor.X -= 1;
