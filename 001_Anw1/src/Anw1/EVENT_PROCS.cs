@@ -143,7 +143,6 @@ public partial class EVENT_PROCS
     /// </summary>
     private readonly Point[] Plg_Points = new Point[4];
 
-    #region Grafik/Zeichnen des Spieles
     public void Groessen(bool Farbwechsel)
     {
         // The size fields are shared with the drawing code, so they change only while the
@@ -159,9 +158,9 @@ public partial class EVENT_PROCS
         {
             // In windowed size the field is a base of 192×200 scaled by Raumfactor.X/Y and centred
             // in the client area.
-            Point PG = new(192, 200);
-            AGlobals.SpielfeldRect.Width = AGlobals.Raumfaktor.X * PG.X;
-            AGlobals.SpielfeldRect.Height = AGlobals.Raumfaktor.Y * PG.Y;
+            Point Grundgroesse = new(192, 200);
+            AGlobals.SpielfeldRect.Width = AGlobals.Raumfaktor.X * Grundgroesse.X;
+            AGlobals.SpielfeldRect.Height = AGlobals.Raumfaktor.Y * Grundgroesse.Y;
             AGlobals.SpielfeldRect.X = (BGlobals.GDIPlusClientSize.Width - AGlobals.SpielfeldRect.Width) / 2;
             AGlobals.SpielfeldRect.Y = (BGlobals.GDIPlusClientSize.Height - AGlobals.SpielfeldRect.Height) / 2;
         }
@@ -240,7 +239,7 @@ public partial class EVENT_PROCS
 
             // One pixel wider and taller than the playing field, so the frame that DrawRectangle
             // puts on the Right and Bottom edges still lands inside the bitmap.
-            HintergrundBitmap = new Bitmap((int)(AGlobals.SpielfeldRect.Width + 1), (int)(AGlobals.SpielfeldRect.Height + 1));
+            HintergrundBitmap = new Bitmap(AGlobals.SpielfeldRect.Width + 1, AGlobals.SpielfeldRect.Height + 1);
             HintergrundGrafik = Graphics.FromImage(HintergrundBitmap);
 
             // The rectangles are shifted so the playing field starts at (0,0) in the bitmap's own
@@ -260,14 +259,14 @@ public partial class EVENT_PROCS
             // The whole base bitmap is cleared first, so the areas outside the playing field show
             // the form's back colour.
             BGlobals.BitmapGrafik.Clear(BPrj.BackColor);
-            BGlobals.BitmapGrafik.DrawImage(HintergrundBitmap, (int)(AGlobals.SpielfeldRect.X), (int)(AGlobals.SpielfeldRect.Y));
+            BGlobals.BitmapGrafik.DrawImage(HintergrundBitmap, AGlobals.SpielfeldRect.X, AGlobals.SpielfeldRect.Y);
             BGlobals.FormPanel.Invalidate();
         }
         catch (Exception ex)
         {
             // Failures are logged and swallowed, and the finally block still releases the thread
             // lock.
-            BGlobals.BPrj.Ausnahmeprotokollierung(ex, false);
+            BPrj.Ausnahmeprotokollierung(ex, false);
         }
         finally
         {
@@ -332,11 +331,11 @@ public partial class EVENT_PROCS
             {
                 System.Threading.Thread.Sleep(200);
                 Point DesktopOffpoint = new(AGlobals.SpielfeldRect.Left, AGlobals.SpielfeldRect.Top);
-                Point ETscreenpoint;
+                Point Bildschirmpunkt;
                 // The playing field's client position is turned into screen coordinates, so exactly
                 // the desktop area behind the field is copied.
-                ETscreenpoint = BPrj.PointToScreen(DesktopOffpoint);
-                DesktopGrafik.CopyFromScreen(ETscreenpoint, Point.Empty, SpielfeldRect.Size);
+                Bildschirmpunkt = BPrj.PointToScreen(DesktopOffpoint);
+                DesktopGrafik.CopyFromScreen(Bildschirmpunkt, Point.Empty, SpielfeldRect.Size);
             }
             finally
             {
@@ -392,7 +391,7 @@ public partial class EVENT_PROCS
         Color COL1;
         Color COL2;
 
-        using SolidBrush LimeGreenSolidBrush = new(Color.Blue);
+        using SolidBrush BodenPinsel = new(Color.Blue);
 
         // This is the left wall, a trapezoid from the outer left edge to the floor's left edge.
         // The same array is reused below, and each wall only rewrites the corners that differ.
@@ -509,8 +508,8 @@ public partial class EVENT_PROCS
         // rectangle.
         COL2 = Color.Lime;
         Diffuse_Reflexion(ref COL2, Raumfaktor);
-        LimeGreenSolidBrush.Color = COL2;
-        HintergrundGrafik.FillRectangle(LimeGreenSolidBrush, RaumbodenRect);
+        BodenPinsel.Color = COL2;
+        HintergrundGrafik.FillRectangle(BodenPinsel, RaumbodenRect);
     }
 
     /// <summary>
@@ -710,7 +709,7 @@ public partial class EVENT_PROCS
             // never built on a degenerate outline.
             if (Plg_Points[0].X != Plg_Points[1].X && Plg_Points[2].X != Plg_Points[3].X)
             {
-                using PathGradientBrush PFV = new(Plg_Points, WrapMode.Clamp);
+                using PathGradientBrush PinselUnten = new(Plg_Points, WrapMode.Clamp);
                 // Here ColorsUnten[0] stays undarkened while the other three are dimmed by depth.
                 Color[] ColorsUnten = (Color[])SurroundColor.Clone();
                 Diffuse_Reflexion(ref ColorsUnten[1], Raumfaktor);
@@ -724,8 +723,8 @@ public partial class EVENT_PROCS
                 // rim to 1 at the centre.
                 float[] Pos = new float[4] { 0f, 0.3f, GRAFIKFAKTOR, 1f };
                 ColorBlend.Positions = Pos;
-                PFV.InterpolationColors = ColorBlend;
-                HintergrundGrafik.FillPolygon(PFV, Plg_Points);
+                PinselUnten.InterpolationColors = ColorBlend;
+                HintergrundGrafik.FillPolygon(PinselUnten, Plg_Points);
             }
 
             // Oben
@@ -736,18 +735,18 @@ public partial class EVENT_PROCS
 
             if (Plg_Points[0].Y != Plg_Points[1].Y && Plg_Points[2].Y != Plg_Points[3].Y)
             {
-                using PathGradientBrush PFO = new(Plg_Points, WrapMode.TileFlipXY);
+                using PathGradientBrush PinselOben = new(Plg_Points, WrapMode.TileFlipXY);
                 Color ColorOben = SurroundColor[0];
                 Diffuse_Reflexion(ref ColorOben, Raumfaktor);
-                PFO.CenterColor = ColorOben;
+                PinselOben.CenterColor = ColorOben;
                 Color[] ColorsOben = (Color[])SurroundColor.Clone();
                 // SurroundColors gives one colour per polygon corner, so the array must not be
                 // longer than the four points.
-                PFO.SurroundColors = ColorsOben;
+                PinselOben.SurroundColors = ColorsOben;
                 // With SetBlendTriangularShape(0.4, 0.6) the centre colour peaks at 40 % of the
                 // way from the rim and reaches 60 % strength there.
-                PFO.SetBlendTriangularShape(0.4f, GRAFIKFAKTOR);
-                HintergrundGrafik.FillPolygon(PFO, Plg_Points);
+                PinselOben.SetBlendTriangularShape(0.4f, GRAFIKFAKTOR);
+                HintergrundGrafik.FillPolygon(PinselOben, Plg_Points);
             }
 
             Plg_Points[0].X = 0; Plg_Points[0].Y = 0;       // Links
@@ -757,14 +756,14 @@ public partial class EVENT_PROCS
 
             if (Plg_Points[0].X != Plg_Points[1].X && Plg_Points[2].X != Plg_Points[3].X)
             {
-                using PathGradientBrush PS = new(Plg_Points, WrapMode.Clamp);
+                using PathGradientBrush PinselLinks = new(Plg_Points, WrapMode.Clamp);
                 Color ColorMitte = Zentralfarbe;
                 Diffuse_Reflexion(ref ColorMitte, Raumfaktor);
-                PS.CenterColor = ColorMitte;
+                PinselLinks.CenterColor = ColorMitte;
                 Color[] ColorsLinks = (Color[])SurroundColor.Clone();
-                PS.SurroundColors = ColorsLinks;
-                PS.SetBlendTriangularShape(0.5f, 0.5f);
-                HintergrundGrafik.FillPolygon(PS, Plg_Points);
+                PinselLinks.SurroundColors = ColorsLinks;
+                PinselLinks.SetBlendTriangularShape(0.5f, 0.5f);
+                HintergrundGrafik.FillPolygon(PinselLinks, Plg_Points);
             }
 
             Plg_Points[0].X = SpielfeldRect.Width; Plg_Points[0].Y = 0;         // Rechts
@@ -774,14 +773,14 @@ public partial class EVENT_PROCS
 
             if (Plg_Points[0].X != Plg_Points[1].X && Plg_Points[2].X != Plg_Points[3].X)
             {
-                using PathGradientBrush PB = new(Plg_Points, WrapMode.Clamp);
+                using PathGradientBrush PinselRechts = new(Plg_Points, WrapMode.Clamp);
                 Color ColorMitte = Zentralfarbe;
                 Diffuse_Reflexion(ref ColorMitte, Raumfaktor);
-                PB.CenterColor = ColorMitte;
+                PinselRechts.CenterColor = ColorMitte;
                 Color[] ColorsRechts = (Color[])SurroundColor.Clone();
-                PB.SurroundColors = ColorsRechts;
-                PB.SetBlendTriangularShape(0.5f, 0.5f);
-                HintergrundGrafik.FillPolygon(PB, Plg_Points);
+                PinselRechts.SurroundColors = ColorsRechts;
+                PinselRechts.SetBlendTriangularShape(0.5f, 0.5f);
+                HintergrundGrafik.FillPolygon(PinselRechts, Plg_Points);
             }
 
             Plg_Points[0].X = RaumbodenRect.Left; Plg_Points[0].Y = RaumbodenRect.Top;      // Innenboden
@@ -789,24 +788,24 @@ public partial class EVENT_PROCS
             Plg_Points[2].X = RaumbodenRect.Right; Plg_Points[2].Y = RaumbodenRect.Bottom;
             Plg_Points[3].X = RaumbodenRect.Left; Plg_Points[3].Y = RaumbodenRect.Bottom;
 
-            using (PathGradientBrush PBoden = new(Plg_Points, WrapMode.Clamp))
+            using (PathGradientBrush PinselBoden = new(Plg_Points, WrapMode.Clamp))
             {
                 Color ColorMitte = Zentralfarbe;
                 Diffuse_Reflexion(ref ColorMitte, Raumfaktor);
-                PBoden.CenterColor = ColorMitte;
+                PinselBoden.CenterColor = ColorMitte;
                 // The centre point is given in the same bitmap coordinates as the path points, so
                 // it is the middle of the floor rectangle.
-                PBoden.CenterPoint = new Point(RaumbodenRect.Left + RaumbodenRect.Width / 2, RaumbodenRect.Top + RaumbodenRect.Height / 2);
+                PinselBoden.CenterPoint = new Point(RaumbodenRect.Left + RaumbodenRect.Width / 2, RaumbodenRect.Top + RaumbodenRect.Height / 2);
                 Color[] ColorsBoden = (Color[])SurroundColor.Clone();
-                PBoden.SurroundColors = ColorsBoden;
-                PBoden.SetBlendTriangularShape(0.5f, 0.5f);
-                HintergrundGrafik.FillPolygon(PBoden, Plg_Points);
+                PinselBoden.SurroundColors = ColorsBoden;
+                PinselBoden.SetBlendTriangularShape(0.5f, 0.5f);
+                HintergrundGrafik.FillPolygon(PinselBoden, Plg_Points);
             }
         }
         catch (Exception ex)
         {
             // Errors in this pattern are logged with true, while Raumgrafik logs with false.
-            BGlobals.BPrj.Ausnahmeprotokollierung(ex, true);
+            BPrj.Ausnahmeprotokollierung(ex, true);
         }
     }
 
@@ -856,6 +855,5 @@ public partial class EVENT_PROCS
         Farbwert = Color.FromArgb(FR, FG, FB);
     }
 
-    #endregion
     #endregion
 }
