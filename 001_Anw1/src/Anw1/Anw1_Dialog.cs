@@ -758,7 +758,7 @@ namespace Anw1
             Control ctrl = null;
 
             var actpage = tabControl1.SelectedTab;
-            var pcbpoint
+            var pos
                 = actpage.PointToClient(MousePosition);
 
             // With no mouse button pressed, help came from the keyboard, so the focused control is
@@ -774,22 +774,22 @@ namespace Anw1
             {
                 // The lookup goes two levels deep, from the page to the group box to the control
                 // inside it. The inner control is chosen only if it has its own help string.
-                if (actpage.ClientRectangle.Contains(pcbpoint))
+                if (actpage.ClientRectangle.Contains(pos))
                 {
                     try
                     {
-                        ctrl = actpage.GetChildAtPoint(pcbpoint);
+                        ctrl = actpage.GetChildAtPoint(pos);
 
-                        pcbpoint
+                        pos
                             = ctrl.PointToClient(MousePosition);
 
-                        Control cc
-                            = ctrl.GetChildAtPoint(pcbpoint);
+                        Control child
+                            = ctrl.GetChildAtPoint(pos);
 
                         string s
-                            = DialogHilfe.GetHelpString(cc);
+                            = DialogHilfe.GetHelpString(child);
                         if (s.Length > 0)
-                            ctrl = cc;
+                            ctrl = child;
                     }
 
                     catch { }
@@ -799,11 +799,11 @@ namespace Anw1
                 {
                     // If the point lies outside the tab page, the form's own children are
                     // searched, for example the buttons at the bottom.
-                    pcbpoint
+                    pos
                         = PointToClient(hea.MousePos);
 
                     ctrl
-                        = GetChildAtPoint(pcbpoint);
+                        = GetChildAtPoint(pos);
                 }
             }
 
@@ -818,13 +818,13 @@ namespace Anw1
                     MessageBox.Show
                         (str,
                         ANW1_TEXTE.ProjektTexte[helplang, 0],
-                        0, MessageBoxIcon.Information);
+                        MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 else
                     MessageBox.Show
                         (A1DTexte.Dialogtexte[helplang, 4],
                         ANW1_TEXTE.ProjektTexte[helplang, 0],
-                        0, MessageBoxIcon.Information);
+                        MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             catch
@@ -834,7 +834,7 @@ namespace Anw1
                     MessageBox.Show(
                         A1DTexte.Dialogtexte[helplang, 4],
                         ANW1_TEXTE.ProjektTexte[helplang, 0],
-                        0, MessageBoxIcon.Information);
+                        MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             // Marking the request handled stops Windows Forms from running its default help
@@ -1387,8 +1387,6 @@ namespace Anw1
                 GrafikInit
                     = true;
 
-                bool tv = BGlobals.TESTVERSION;
-
                 if (Kontrollen_Init)
                 {
                     switch (AGlobals.Raumgrafik)
@@ -1534,27 +1532,27 @@ namespace Anw1
             EventArgs e)
         {
             // If no button is checked, this defaults to entry 2, the Farben button.
-            int ra = 2;
+            int RaumgrafikIndex = 2;
 
             if (RGMuster1RadioButton.Checked)
-                ra = 0;
+                RaumgrafikIndex = 0;
 
             else if (RGMuster2RadioButton.Checked)
-                ra = 1;
+                RaumgrafikIndex = 1;
 
             else if (RGFarbenRadioButton.Checked)
-                ra = 2;
+                RaumgrafikIndex = 2;
 
             else if (RGdurchsichtigRadioButton.Checked)
-                ra = 3;
+                RaumgrafikIndex = 3;
 
             else if (RGkeineRadioButton.Checked)
-                ra = 4;
+                RaumgrafikIndex = 4;
 
             // The change is routed through the application's menu item, so the menu and the dialog
             // share one code path for the room graphic.
             AGlobals
-                .RaumgrafikMenueItems[ra]
+                .RaumgrafikMenueItems[RaumgrafikIndex]
                 .PerformClick();
         }
 
@@ -1581,7 +1579,7 @@ namespace Anw1
                     .BPrj
                     .ThreadSynchroStart();
 
-                if ((CheckBox)sender == Umgebungslicht_CheckBox)
+                if (sender == Umgebungslicht_CheckBox)
                 {
                     AGlobals
                         .Lichtsensor_aktiv
@@ -1604,7 +1602,7 @@ namespace Anw1
                                 [BGlobals.User_Language - 1, 0],
                                 ANW1_TEXTE.ProjektTexte
                                 [BGlobals.User_Language - 1, 0],
-                                0,
+                                MessageBoxButtons.OK,
                                 MessageBoxIcon.Information,
                                 MessageBoxDefaultButton.Button1);
                         }
@@ -1753,8 +1751,6 @@ namespace Anw1
                     .BPrj
                     .ThreadSynchroStart();
 
-                int alt = AGlobals.Umgebungslichtwert;
-
                 AGlobals
                     .Umgebungslichtwert
                     = Umgebungslicht_ScrollBar.Value;
@@ -1807,8 +1803,6 @@ namespace Anw1
                 // This flag keeps the handlers on this page from reacting to the values set below.
                 Grafik2Init
                    = true;
-
-                bool tv = BGlobals.TESTVERSION;
 
                 if (Kontrollen_Init)
                 {
@@ -1939,7 +1933,7 @@ namespace Anw1
                     .BPrj
                     .ThreadSynchroStart();
 
-                if ((CheckBox)sender == Formgroesse_checkBox)
+                if (sender == Formgroesse_checkBox)
                 {
                     if (Formgroesse_checkBox.Checked)
                     {
@@ -2039,7 +2033,7 @@ namespace Anw1
 
                 // The text boxes accept 1 to 25, while the scroll bars stop at 12. For example, 20
                 // is kept in the global, and the bar is clamped to 12.
-                if (wert < 1 || wert > 25)
+                if (wert < 1 || wert > ANW1_GLOBALS.RAUMFAKTORMAX)
                     throw new NotSupportedException();
 
                 // Setting a scroll bar below raises ValueChanged; this flag makes that handler
@@ -2098,11 +2092,8 @@ namespace Anw1
                     .Groessen(false);
             }
 
-            catch (Exception Exc)
+            catch (Exception)
             {
-                Exc.Message
-                    .GetType();
-
                 SystemSounds.Hand.Play();
 
                 // All three text boxes are reset, not only the sender, so that they match the
