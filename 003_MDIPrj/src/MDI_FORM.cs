@@ -174,8 +174,7 @@ namespace MDIPrj
 			statusLabel.BackColor = SystemColors.MenuBar;
             statusLabel.Text = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 2];
             statusLabel.ToolTipText = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 3];
-            var dummy = statusLabel;
-			InitStBar.Items.Add(dummy);
+			InitStBar.Items.Add(statusLabel);
 		}
 		public virtual void ErzeugeMDIFormMenue(ref MenuStrip MDIFormHauptMenue, int User_Language)
 		{
@@ -198,7 +197,7 @@ namespace MDIPrj
                     // reads row 2. Values below 1 are used unchanged.
                     if (User_Language >= 1) kultur = User_Language - 1;
                     else kultur = User_Language;
-                    var HauptMenueClick = new EventHandler(HauptMenueOnSelect);
+                    var HauptMenueSelection = new EventHandler(HauptMenueOnSelect);
 					ToolStripMenuItem[] HMItems = new ToolStripMenuItem[MDIGlobals.HauptMenueTexte.GetLength(1)];
 					for (int i = 0; i < MDIGlobals.HauptMenueTexte.GetLength(1); i++)
 					{
@@ -209,7 +208,7 @@ namespace MDIPrj
 						// OnSelect handlers use it as the case number and as the table column, so
 						// it must match i.
 						HMItems[i].ImageIndex = i;
-						HMItems[i].MouseHover += HauptMenueClick;
+						HMItems[i].MouseHover += HauptMenueSelection;
 						HMItems[i].MouseLeave += MenuCompleteHandler;
 						HMItems[i].DropDownClosed += MenuCompleteHandler;
 					}
@@ -219,15 +218,15 @@ namespace MDIPrj
                     MDIGlobals.HauptMenueItems = HMItems;
 					var ProgrammClk = new EventHandler(ProgrammMenueOnClick);
 					var ProgrammSelection = new EventHandler(ProgrammMenueOnSelect);
-					ToolStripMenuItem[] myToolStripItem = new ToolStripMenuItem[MDIGlobals.ProgrammMenueTexte.GetLength(1)];
+					ToolStripMenuItem[] ProgrammItems = new ToolStripMenuItem[MDIGlobals.ProgrammMenueTexte.GetLength(1)];
 					for (int i = 0; i < MDIGlobals.ProgrammMenueTexte.GetLength(1); i++)
 					{
-						myToolStripItem[i] = new System.Windows.Forms.ToolStripMenuItem(MDIGlobals.ProgrammMenueTexte[kultur, i, 0], null, ProgrammClk);
-						myToolStripItem[i].MouseHover += ProgrammSelection;
-						myToolStripItem[i].ImageIndex = i;
+						ProgrammItems[i] = new System.Windows.Forms.ToolStripMenuItem(MDIGlobals.ProgrammMenueTexte[kultur, i, 0], null, ProgrammClk);
+						ProgrammItems[i].MouseHover += ProgrammSelection;
+						ProgrammItems[i].ImageIndex = i;
 					}
-                    MDIGlobals.ProgrammMenueItems = myToolStripItem;
-					HMItems[0].DropDownItems.AddRange(myToolStripItem);
+                    MDIGlobals.ProgrammMenueItems = ProgrammItems;
+					HMItems[0].DropDownItems.AddRange(ProgrammItems);
 					// Each Insert counts positions that already include the separators inserted
 					// before it. Items 0–5 become [0,1,S,2,S,3,4,S,5]. The handlers switch on
 					// ImageIndex, so the separators do not shift the case numbers.
@@ -246,11 +245,11 @@ namespace MDIPrj
                     MDIGlobals.KonfigurationsMenueItems = KonfigItems;
 					// Program item 2 only opens the configuration submenu, so ProgrammMenueOnClick
 					// has no case for it.
-					myToolStripItem[2].DropDownOpening += KonfigurationsMenueOnPopup;
-                    myToolStripItem[2].DropDownItems.AddRange(KonfigItems);
+					ProgrammItems[2].DropDownOpening += KonfigurationsMenueOnPopup;
+                    ProgrammItems[2].DropDownItems.AddRange(KonfigItems);
 					// [0,S,1,2,3,S,4,5,6]: this groups item 0, items 1–3 and items 4–6.
-					myToolStripItem[2].DropDownItems.Insert(1, new ToolStripSeparator());
-					myToolStripItem[2].DropDownItems.Insert(5, new ToolStripSeparator());
+					ProgrammItems[2].DropDownItems.Insert(1, new ToolStripSeparator());
+					ProgrammItems[2].DropDownItems.Insert(5, new ToolStripSeparator());
 					var MenueClk = new EventHandler(FormenMenueOnClick);
 					var MenueSelection = new EventHandler(FormenMenueOnSelect);
 					ToolStripMenuItem[] FormenItems = new ToolStripMenuItem[MDIGlobals.FormenMenueTexte.GetLength(1)];
@@ -286,12 +285,12 @@ namespace MDIPrj
 					// and about items.
 					HMItems[2].DropDownItems.Insert(1, new ToolStripSeparator());
 					HMItems[2].DropDownItems.Insert(4, new ToolStripSeparator());
-					var SpraacheMenueClk = new EventHandler(SpracheMenueOnClick);
+					var SpracheMenueClk = new EventHandler(SpracheMenueOnClick);
 					var SpracheMenueSelection = new EventHandler(SpracheMenueOnSelect);
 					ToolStripMenuItem[] SpracheMenueItems = new ToolStripMenuItem[MDIGlobals.SpracheMenueTexte.GetLength(1)];
 					for (int i = 0; i < MDIGlobals.SpracheMenueTexte.GetLength(1); i++)
 					{
-						SpracheMenueItems[i] = new System.Windows.Forms.ToolStripMenuItem(MDIGlobals.SpracheMenueTexte[kultur, i, 0], null, SpraacheMenueClk);
+						SpracheMenueItems[i] = new System.Windows.Forms.ToolStripMenuItem(MDIGlobals.SpracheMenueTexte[kultur, i, 0], null, SpracheMenueClk);
 						SpracheMenueItems[i].ImageIndex = i;
 						SpracheMenueItems[i].MouseHover += SpracheMenueSelection;
 						SpracheMenueItems[i].CheckState = CheckState.Unchecked;
@@ -300,12 +299,12 @@ namespace MDIPrj
 					HilfeItems[0].DropDownItems.AddRange(SpracheMenueItems);
                     MDIGlobals.SpracheMenueItems = SpracheMenueItems;
 
-                    var HilfeTextSpraacheMenueClk = new EventHandler(HilfeTextSpracheMenueOnClick);
+                    var HilfeTextSpracheMenueClk = new EventHandler(HilfeTextSpracheMenueOnClick);
 					var HilfeTextSpracheMenueSelection = new EventHandler(HilfeTextSpracheMenueOnSelect);
 					ToolStripMenuItem[] HilfeTextSpracheItems = new ToolStripMenuItem[MDIGlobals.HtSpracheMenueTexte.GetLength(1)];
 					for (int i = 0; i < MDIGlobals.HtSpracheMenueTexte.GetLength(1); i++)
 					{
-                        HilfeTextSpracheItems[i] = new System.Windows.Forms.ToolStripMenuItem(MDIGlobals.HtSpracheMenueTexte[kultur, i, 0], null, HilfeTextSpraacheMenueClk);
+                        HilfeTextSpracheItems[i] = new System.Windows.Forms.ToolStripMenuItem(MDIGlobals.HtSpracheMenueTexte[kultur, i, 0], null, HilfeTextSpracheMenueClk);
 						HilfeTextSpracheItems[i].ImageIndex = i;
 						HilfeTextSpracheItems[i].MouseHover += HilfeTextSpracheMenueSelection;
 						HilfeTextSpracheItems[i].CheckState = CheckState.Unchecked;
@@ -454,11 +453,11 @@ namespace MDIPrj
 		protected void MenuCompleteHandler(Object menue, EventArgs e)
 		{
             StatusBarText_Init();
-            foreach (Form Anw_Datei in MdiChildren)
+            foreach (Form Fenster in MdiChildren)
 			{
 				// The cast expects every child to be a BASISPROJEKT; ANWENDUNG1 windows qualify
 				// because they are passed as BASISPROJEKT to Programmnummer.
-				var Anwendung = (BASISPROJEKT)Anw_Datei;
+				var Anwendung = (BASISPROJEKT)Fenster;
                 Anwendung.BGlobals.TESTVERSION = MDIGlobals.TESTVERSION;
 				// TESTVERSION is copied to the children only until the active child is reached.
 				// That child then also gets the menu-close handling.
@@ -480,8 +479,8 @@ namespace MDIPrj
         private delegate void ErzeugeMDIFormMenueDelegate(ref MenuStrip BasisHauptMenue, int User_Language);
 		protected virtual void HauptMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.HauptMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.HauptMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
 		//**Programm
 		protected virtual void ProgrammMenueOnPopup(Object menue, EventArgs ea)
@@ -503,9 +502,8 @@ namespace MDIPrj
 		{
 			try
 			{
-				var MenueItemClick = (ToolStripMenuItem)menue;
-				int ProgrammItem = MenueItemClick.ImageIndex;
-				switch (ProgrammItem)
+				var MenueItem = (ToolStripMenuItem)menue;
+				switch (MenueItem.ImageIndex)
 				{
 					case 0:
 					{
@@ -558,8 +556,8 @@ namespace MDIPrj
 		}
 		protected virtual void ProgrammMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.ProgrammMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.ProgrammMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
 		//**Konfiguration
 		protected virtual void KonfigurationsMenueOnPopup(Object menue, EventArgs ea)
@@ -578,9 +576,8 @@ namespace MDIPrj
 		{
 			try
 			{
-				var MenueItemClick = (ToolStripMenuItem)menue;
-				int MenuItem = MenueItemClick.ImageIndex;
-				switch (MenuItem)
+				var MenueItem = (ToolStripMenuItem)menue;
+				switch (MenueItem.ImageIndex)
 				{
 					case 0:
 					{
@@ -647,8 +644,8 @@ namespace MDIPrj
 		}
 		protected virtual void KonfigurationsMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.KonfigurationsMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.KonfigurationsMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
 		//**Forms
 		protected virtual void FormenMenueOnPopup(Object menue, EventArgs ea)
@@ -679,9 +676,8 @@ namespace MDIPrj
 		}
 		protected virtual void FormenMenueOnClick(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			int FormenMenuItem = MenueItemClick.ImageIndex;
-            switch (FormenMenuItem)
+			var MenueItem = (ToolStripMenuItem)menue;
+            switch (MenueItem.ImageIndex)
 			{
 				case 0:
 				{
@@ -703,7 +699,7 @@ namespace MDIPrj
 				}
 				case 3:
 				{
-					var statusBar = (StatusStrip)MDIGlobals.StBar;
+					var statusBar = MDIGlobals.StBar;
                     statusBar.Visible = !statusBar.Visible;
 					MDIGlobals.StBarAnzeige = statusBar.Visible;
                     break;
@@ -741,15 +737,14 @@ namespace MDIPrj
 		}
 		protected virtual void FormenMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.FormenMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.FormenMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
 		//**Hilfe
 		protected virtual void HilfeMenueOnClick(Object menue, EventArgs ea)
         {
-            var MenueItemClick = (ToolStripMenuItem)menue;
-			int HilfeTextItem = MenueItemClick.ImageIndex;
-            switch (HilfeTextItem)
+            var MenueItem = (ToolStripMenuItem)menue;
+            switch (MenueItem.ImageIndex)
 			{
 				case 1:
 				{
@@ -849,91 +844,91 @@ namespace MDIPrj
                     WebLinkLabel.Text = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 1];
                     WebLinkLabel.Dock = DockStyle.Fill;
 					WebLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(WebLinkLabel_LinkClicked);
-                    string siteDE = @"www.vendor-site.example";
-                    int Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                    string Linktext = @"www.vendor-site.example";
+                    int Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                     Anfangsindex = Anfangsindex - 2;
-                    WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example");
+                    WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example");
                     switch (MDIGlobals.User_Language)//"Downloads"  "Entwickler"
                     {
                         case 1:
                         {
-                            siteDE = @"Download-Shop";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            Linktext = @"Download-Shop";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Download-Shop.htm");
-                            siteDE = @"Entwickler";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Download-Shop.htm");
+                            Linktext = @"Entwickler";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Entwicklung.htm");
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Entwicklung.htm");
                             break;
                         }
                         case 2:
                         {
-                            siteDE = @"Download-Shop";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            Linktext = @"Download-Shop";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/English/Download-Shop-English.htm");
-                            siteDE = @"developers";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/English/Download-Shop-English.htm");
+                            Linktext = @"developers";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/English/Development.htm");
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/English/Development.htm");
                             break;
                         }
                         case 3:
                         {
-                            siteDE = @"Descargar-tienda";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            Linktext = @"Descargar-tienda";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Spanish/Download-Shop-Spanish.htm");
-                            siteDE = @"diseñadores";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Spanish/Download-Shop-Spanish.htm");
+                            Linktext = @"diseñadores";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Spanish/Development.htm");
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Spanish/Development.htm");
                             break;
                         }
                         case 4:
                         {
-                            siteDE = @"Baixar-loja";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            Linktext = @"Baixar-loja";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Portuguese/Download-Shop-Portuguese.htm");
-                            siteDE = @"fomentador";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Portuguese/Download-Shop-Portuguese.htm");
+                            Linktext = @"fomentador";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Portuguese/Development.htm");
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Portuguese/Development.htm");
                             break;
                         }
                         case 5:
                         {
-                            siteDE = @"Scarica-negozio";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            Linktext = @"Scarica-negozio";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Italian/Download-Shop-Italian.htm");
-                            siteDE = @"sviluppatore";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Italian/Download-Shop-Italian.htm");
+                            Linktext = @"sviluppatore";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/Italian/Development.htm");
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/Italian/Development.htm");
                             break;
                         }
                         case 6:
                         {
-                            siteDE = @"Téléchargez le magasin";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            Linktext = @"Téléchargez le magasin";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/French/Download-Shop-French.htm");
-                            siteDE = @"développeurs";
-                            Anfangsindex = WebLinkLabel.Text.IndexOf(siteDE);
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/French/Download-Shop-French.htm");
+                            Linktext = @"développeurs";
+                            Anfangsindex = WebLinkLabel.Text.IndexOf(Linktext);
                             Anfangsindex = Anfangsindex - 2;
-                            WebLinkLabel.Links.Add(Anfangsindex, siteDE.Length, "http://www.vendor-site.example/French/Development.htm");
+                            WebLinkLabel.Links.Add(Anfangsindex, Linktext.Length, "http://www.vendor-site.example/French/Development.htm");
                             break;
                         }
                     }
                     // The font is disposed only after the modal about box has closed, so it stays
                     // valid for as long as the box is shown.
-                    using (Font f1 = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel))
+                    using (Font hilfe_font = new Font("Arial", 12, FontStyle.Bold, GraphicsUnit.Pixel))
                     {
-                        WebLinkLabel.Font = f1;
-                        Info.textBoxDescription.Font = f1;
+                        WebLinkLabel.Font = hilfe_font;
+                        Info.textBoxDescription.Font = hilfe_font;
                         Info.Owner = this;
                         Info.ShowDialog();
                         Info.Dispose();
@@ -951,43 +946,43 @@ namespace MDIPrj
         }
 		protected virtual void HilfeMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.HilfeMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.HilfeMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
 		protected virtual void SpracheMenueOnClick(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
+			var MenueItem = (ToolStripMenuItem)menue;
 			// Items from 6 up are not interface languages. Item 6 only holds the help-text
 			// submenu, so it does not switch anything. Choosing an interface language also resets
 			// the help language to match.
-			if (MenueItemClick.ImageIndex < 6)
+			if (MenueItem.ImageIndex < 6)
 			{
-				MDIGlobals.User_Language = MDIGlobals.Help_Language = MenueItemClick.ImageIndex + 1;
+				MDIGlobals.User_Language = MDIGlobals.Help_Language = MenueItem.ImageIndex + 1;
                 ErzeugeMDIFormMenue(ref MDIGlobals.HauptMenue, MDIGlobals.User_Language);
 			}
 		}
 		protected virtual void SpracheMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.SpracheMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.SpracheMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
 		protected virtual void HilfeTextSpracheMenueOnClick(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
+			var MenueItem = (ToolStripMenuItem)menue;
 			// Help languages go from 1 to 7; 7 opens the "other" help file.
-			MDIGlobals.Help_Language = MenueItemClick.ImageIndex + 1;
+			MDIGlobals.Help_Language = MenueItem.ImageIndex + 1;
             ErzeugeMDIFormMenue(ref MDIGlobals.HauptMenue, MDIGlobals.User_Language);
         }
 		protected virtual void HilfeTextSpracheMenueOnSelect(Object menue, EventArgs ea)
 		{
-			var MenueItemClick = (ToolStripMenuItem)menue;
-			((ToolStrip)MDIGlobals.StBar).Items[0].Text = MDIGlobals.HtSpracheMenueTexte[MDIGlobals.User_Language - 1, MenueItemClick.ImageIndex, 1];
+			var MenueItem = (ToolStripMenuItem)menue;
+			MDIGlobals.StBar.Items[0].Text = MDIGlobals.HtSpracheMenueTexte[MDIGlobals.User_Language - 1, MenueItem.ImageIndex, 1];
 		}
         private string Programm_Init(int Aktion, string FileName)
         {
-            Boolean Konfiguriert = true;
+            Boolean Fuellwert = true;
             FileStream input = null;
-            string stP_File = Application.StartupPath + FileName;
+            string FileFullName = Application.StartupPath + FileName;
             try
             {
                 // Action 1 reads the settings file and action 2 writes it. FileName is added to
@@ -997,12 +992,12 @@ namespace MDIPrj
                 {
                     case 1:
                     {
-                        input = new FileStream(stP_File, FileMode.Open, FileAccess.Read);
+                        input = new FileStream(FileFullName, FileMode.Open, FileAccess.Read);
                         break;
                     }
                     case 2:
                     {
-                        input = new FileStream(stP_File, FileMode.Create, FileAccess.Write);
+                        input = new FileStream(FileFullName, FileMode.Create, FileAccess.Write);
                         break;
                     }
                 }
@@ -1043,7 +1038,7 @@ namespace MDIPrj
 				}
 				MessageBox.Show(MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 1], Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // The path is returned on every path through the method, even when opening failed.
-                return stP_File;
+                return FileFullName;
             }
             BinaryReader reader = null;
             BinaryWriter writer = null;
@@ -1063,7 +1058,7 @@ namespace MDIPrj
                         // at byte 100.
                         while (input.Position < 100)
                         {
-                            Konfiguriert = reader.ReadBoolean();
+                            Fuellwert = reader.ReadBoolean();
                         }
                         break;
                     }
@@ -1078,7 +1073,7 @@ namespace MDIPrj
                         // size and the read loop above stops at the same place.
                         while (input.Position < 100)
                         {
-                            writer.Write(Konfiguriert);
+                            writer.Write(Fuellwert);
                         }
                         break;
                     }
@@ -1101,7 +1096,7 @@ namespace MDIPrj
                 if (reader != null) reader.Close();
                 if (writer != null) writer.Close();
             }
-            return stP_File;
+            return FileFullName;
         }
 		private void Programmnummer(BASISPROJEKT Programm)
 		{
@@ -1112,7 +1107,7 @@ namespace MDIPrj
 			{
 				var AAnzahl = 1;
 				var BAnzahl = 1;
-                var bufferPosition = 0;
+                var ProgrammNr = 0;
 				for (var i = 0; i < MdiChildren.Length; i++)
 				{
 					var MdiChild = (BASISPROJEKT)MdiChildren[i];
@@ -1148,9 +1143,9 @@ namespace MDIPrj
 				}
 				if (Programm is ANWENDUNG1)
 				{
-					for (bufferPosition = 1; bufferPosition < AVorhanden.Length; bufferPosition++)
+					for (ProgrammNr = 1; ProgrammNr < AVorhanden.Length; ProgrammNr++)
 					{
-						if (AVorhanden[bufferPosition] == 0)
+						if (AVorhanden[ProgrammNr] == 0)
 						{
 							break;
 						}
@@ -1158,15 +1153,15 @@ namespace MDIPrj
 				}
 				else
 				{
-					for (bufferPosition = 1; bufferPosition <= BVorhanden.Length; bufferPosition++)
+					for (ProgrammNr = 1; ProgrammNr <= BVorhanden.Length; ProgrammNr++)
 					{
-						if (BVorhanden[bufferPosition] == 0)
+						if (BVorhanden[ProgrammNr] == 0)
 						{
 							break;
 						}
 					}
 				}
-                Programm.BGlobals.ProgrammNr = bufferPosition;
+                Programm.BGlobals.ProgrammNr = ProgrammNr;
 			}
 			catch (Exception ausnahme)
 			{
@@ -1193,30 +1188,30 @@ namespace MDIPrj
 				if (Aktion == 1)
 				{
 					//'Load Configuration
-					var AStr = Application.StartupPath + @"\Konfigurationen" + Init_Dateiname;
-					var SaveDlg = new OpenFileDialog();
-					SaveDlg.InitialDirectory = Path.GetDirectoryName(AStr);
-					SaveDlg.FileName = Path.GetFileName(AStr);
-					SaveDlg.AddExtension = false;
-					SaveDlg.Filter = "MDI-Konfiguration | MDIInit_Daten.bin";
+					var Konfig_Pfad = Application.StartupPath + @"\Konfigurationen" + Init_Dateiname;
+					var OpenDlg = new OpenFileDialog();
+					OpenDlg.InitialDirectory = Path.GetDirectoryName(Konfig_Pfad);
+					OpenDlg.FileName = Path.GetFileName(Konfig_Pfad);
+					OpenDlg.AddExtension = false;
+					OpenDlg.Filter = "MDI-Konfiguration | MDIInit_Daten.bin";
 					// The chosen file must lie under the program folder, because loading and
 					// saving remove StartupPath and pass the rest as a relative path.
-					if (SaveDlg.ShowDialog() != DialogResult.OK) return false;
-					else if (!SaveDlg.FileName.StartsWith(Application.StartupPath))
+					if (OpenDlg.ShowDialog() != DialogResult.OK) return false;
+					else if (!OpenDlg.FileName.StartsWith(Application.StartupPath))
 					{
 						SystemSounds.Hand.Play();
 						MessageBox.Show(MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 6], Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						return false;
 					}
-					else MDI_Konfiguration_Laden(SaveDlg.FileName);
+					else MDI_Konfiguration_Laden(OpenDlg.FileName);
 				}
 				else if (Aktion == 2)
 				{
 					//'Save Configuration As File
-					var AStr = Application.StartupPath + @"\Konfigurationen" + Init_Dateiname;
+					var Konfig_Pfad = Application.StartupPath + @"\Konfigurationen" + Init_Dateiname;
 					var SaveDlg = new SaveFileDialog();
-					SaveDlg.InitialDirectory = Path.GetDirectoryName(AStr);
-					SaveDlg.FileName = Path.GetFileName(AStr);
+					SaveDlg.InitialDirectory = Path.GetDirectoryName(Konfig_Pfad);
+					SaveDlg.FileName = Path.GetFileName(Konfig_Pfad);
 					SaveDlg.AddExtension = false;
 					SaveDlg.Filter = "MDI-Konfiguration | MDIInit_Daten.bin";
                     if (SaveDlg.ShowDialog() != DialogResult.OK) return false;
@@ -1260,8 +1255,8 @@ namespace MDIPrj
 		{
 			try
 			{
-				var BufferPos = 1;
-				var FilePos = 1;
+				var Bedienersprache = 1;
+				var Hilfesprache = 1;
 				var FStr = new StringBuilder(256);
 				FStr.Insert(0, Konfig_FileName);
 				FStr.Replace(Application.StartupPath, "");
@@ -1271,11 +1266,11 @@ namespace MDIPrj
 				MDIGlobals.Konfig_Dateiname.Insert(0, Path.GetDirectoryName(FStr.ToString()));
 				// The current interface and help languages are kept, so loading a configuration
 				// changes only the layout, not the language.
-				BufferPos = MDIGlobals.User_Language;
-				FilePos = MDIGlobals.Help_Language;
+				Bedienersprache = MDIGlobals.User_Language;
+				Hilfesprache = MDIGlobals.Help_Language;
 				Programm_Init(1, FStr.ToString());
-				MDIGlobals.User_Language = BufferPos;
-				MDIGlobals.Help_Language = FilePos;
+				MDIGlobals.User_Language = Bedienersprache;
+				MDIGlobals.Help_Language = Hilfesprache;
 				FStr.Remove(0, FStr.Length);
 				FStr.Insert(0, Application.StartupPath + MDIGlobals.Anw1_Init_Dateiname);
 				string DirStr = Path.GetDirectoryName(FStr.ToString());
@@ -1289,8 +1284,8 @@ namespace MDIPrj
 				FStr.Remove(0, FStr.Length);
 				FStr.Insert(0, Konfig_FileName);
 				string Anw1_Datei = Path.GetDirectoryName(FStr.ToString()) + @"\" + Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
-				DirStr = Path.GetDirectoryName(Anw1_Datei.ToString());
-				Name = Path.GetFileNameWithoutExtension(Anw1_Datei.ToString());
+				DirStr = Path.GetDirectoryName(Anw1_Datei);
+				Name = Path.GetFileNameWithoutExtension(Anw1_Datei);
 				DirectoryInfo di1 = new DirectoryInfo(DirStr);
 				FileInfo[] files = di1.GetFiles(Name + "*.bin");
 				//'Aufteilung der Anwendung1-Konfiguration auf die einzelnen Dateien
@@ -1304,7 +1299,7 @@ namespace MDIPrj
 					FStr.Append(".bin");
 					File.Copy(files[i].FullName, FStr.ToString(), true);
 					//'Anwendung1 erzeugen
-					ToolStripMenuItem ProgrammMenueItem = (ToolStripMenuItem)MDIGlobals.ProgrammMenueItems[0];
+					ToolStripMenuItem ProgrammMenueItem = MDIGlobals.ProgrammMenueItems[0];
 					ProgrammMenueOnClick(ProgrammMenueItem, EventArgs.Empty);
 				}
 			}
@@ -1322,8 +1317,8 @@ namespace MDIPrj
                 StringBuilder FStr = new StringBuilder(256);
                 //'Alte Anw1-Konfiguration löschen
                 string Anw1_Datei = Path.GetDirectoryName(Konfig_FileName) + @"\" + Path.GetFileName(MDIGlobals.Anw1_Init_Dateiname);
-                string DirStr = Path.GetDirectoryName(Anw1_Datei.ToString());
-                string Name = Path.GetFileNameWithoutExtension(Anw1_Datei.ToString());
+                string DirStr = Path.GetDirectoryName(Anw1_Datei);
+                string Name = Path.GetFileNameWithoutExtension(Anw1_Datei);
                 DirectoryInfo di1 = new DirectoryInfo(DirStr);
 				// Old Anw1 files in the target folder are deleted first, so a save with fewer
 				// windows leaves no extra files behind.
@@ -1360,8 +1355,8 @@ namespace MDIPrj
 		{
 			try
 			{
-				var BufferPos = 1;
-				var FilePos = 1;
+				var Bedienersprache = 1;
+				var Hilfesprache = 1;
 				StringBuilder FStr = new StringBuilder(256);
 				FStr.Insert(0, Application.StartupPath + Init_Dateiname);
 				// The settings are reloaded only if the file exists, and the current languages are
@@ -1369,11 +1364,11 @@ namespace MDIPrj
 				// folder.
 				if (File.Exists(FStr.ToString()))
 				{
-					BufferPos = MDIGlobals.User_Language;
-					FilePos = MDIGlobals.Help_Language;
+					Bedienersprache = MDIGlobals.User_Language;
+					Hilfesprache = MDIGlobals.Help_Language;
 					Programm_Init(1, Init_Dateiname);
-					MDIGlobals.User_Language = BufferPos;
-					MDIGlobals.Help_Language = FilePos;
+					MDIGlobals.User_Language = Bedienersprache;
+					MDIGlobals.Help_Language = Hilfesprache;
 				}
 				FStr.Remove(0, FStr.Length);
 				FStr.Insert(0, Application.StartupPath + MDIGlobals.Anw1_Init_Dateiname);
@@ -1398,14 +1393,14 @@ namespace MDIPrj
 		{
 			try
 			{
-                var ret_Var = DialogResult.OK;
+                var Antwort = DialogResult.OK;
 				// Confirmation is asked only when more than one child is open. With no children
 				// the method still returns true, so callers go on loading.
 				if (MdiChildren.Length > 1)
 				{
-					ret_Var = MessageBox.Show(MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 0], Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+					Antwort = MessageBox.Show(MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 0], Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 	            }
-				if (ret_Var == DialogResult.OK)
+				if (Antwort == DialogResult.OK)
 				{
 					foreach (var ChildForm in MdiChildren)
                     {
@@ -1429,16 +1424,16 @@ namespace MDIPrj
 		{
 			// Item 0 of the status bar shows the configuration folder while one is loaded;
 			// otherwise it shows the default text.
-			var StatusBar = ((ToolStrip)MDIGlobals.StBar).Items;
+			var statusleiste = MDIGlobals.StBar.Items;
 			if (MDIGlobals.Konfig_Dateiname.Length != 0)
 			{
-				StatusBar[0].Text = MDIGlobals.Konfig_Dateiname.ToString();
-				StatusBar[0].ToolTipText = MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 7];
+				statusleiste[0].Text = MDIGlobals.Konfig_Dateiname.ToString();
+				statusleiste[0].ToolTipText = MDIGlobals.MessageBoxTexte[MDIGlobals.User_Language - 1, 7];
 			}
 			else
 			{
-				StatusBar[0].Text = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 2];
-				StatusBar[0].ToolTipText = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 3];
+				statusleiste[0].Text = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 2];
+				statusleiste[0].ToolTipText = MDIGlobals.BasisTexte[MDIGlobals.User_Language - 1, 3];
 			}
 		}
 	}
