@@ -300,7 +300,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 		long Zeitdifferenz = ((Startzeit.Ticks - aktuellezeit.Ticks) / 10) + (Soll_Wartezeit * 1000);
 		// If drawing took longer than the requested delay, no pause happens at all.
 		if(Zeitdifferenz > 0)
-			BGlobals.BPrj.AT_Mikrosek_pausieren(Zeitdifferenz);
+			AT_Mikrosek_pausieren(Zeitdifferenz);
 		// The timestamp is taken after the pause, so the next interval also counts the drawing
 		// time of the next picture.
 		Startzeit = DateTime.Now;
@@ -835,7 +835,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				AGlobals.Raumfaktor.Y = 1;
 		}
 
-		AGlobals.Anw1.EProcs.Groessen(false);
+		EProcs.Groessen(false);
 		A1Dialog?.Grafik2_Init(true, false);
 	}
 
@@ -875,7 +875,7 @@ public class ANWENDUNG1 : BASISPROJEKT {
 				}
 			}
 		} catch(Exception e1) {
-			BGlobals.BPrj.Ausnahmeprotokollierung(e1, true);
+			Ausnahmeprotokollierung(e1, true);
 		}
 	}
 
