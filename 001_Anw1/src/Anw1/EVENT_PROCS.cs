@@ -542,19 +542,19 @@ public partial class EVENT_PROCS
         Diffuse_Reflexion(ref COL, Raumfaktor);
         // The background is Color.Empty (transparent), so the wall colours painted just before by
         // Raumfarben show through between the hatch lines.
-        using (HatchBrush HatchBrush_Links = new((HatchStyle)HatchStyle, COL, Color.Empty))
+        using (HatchBrush HatchBrush_Waende = new((HatchStyle)HatchStyle, COL, Color.Empty))
         {
-            HintergrundGrafik.FillPolygon(HatchBrush_Links, Points);
+            HintergrundGrafik.FillPolygon(HatchBrush_Waende, Points);
 
             // The one brush is reused for the top and right walls by rewriting the corners that
             // change.
             Points[0].X = SpielfeldRect.Width; Points[0].Y = 0;
             Points[1].X = RaumbodenRect.Right; Points[1].Y = RaumbodenRect.Top;
-            HintergrundGrafik.FillPolygon(HatchBrush_Links, Points);
+            HintergrundGrafik.FillPolygon(HatchBrush_Waende, Points);
 
             Points[2].X = RaumbodenRect.Right; Points[2].Y = RaumbodenRect.Bottom;
             Points[3].X = SpielfeldRect.Width; Points[3].Y = SpielfeldRect.Height;
-            HintergrundGrafik.FillPolygon(HatchBrush_Links, Points);
+            HintergrundGrafik.FillPolygon(HatchBrush_Waende, Points);
         }
 
         // On a pattern change the next style is chosen, wrapping from 52 back to 6.
